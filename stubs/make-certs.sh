@@ -1,0 +1,31 @@
+#!/usr/bin/env bash
+# Stand-in for the certificates the suite gets from the remote services' owner: makes, once, with
+# openssl, a server certificate for services-web.etnic.be (and localhost) and a client certificate,
+# then reuses them. Kept in stubs/certs: server.crt/server.key (PEM, served by the stand-in server),
+# ServerCertificate.cer (DER, for the installer) and ClientCertificate.pfx (password from the
+# installer's .cfg, in the PKCS#12 form Mono reads).
+# Usage: stubs/make-certs.sh [folder ...]   copies the .cer and .pfx into each folder given.
+set -euo pipefail
+here="$(cd "$(dirname "$0")" && pwd)"
+certs="$here/certs"
+cfg="$here/../005_ZENVIRAInstallationCertificat/ZENVIRA.InstallationCertificat.cfg"
+password="$(sed -n 's:.*<CLIENT_CERTIFICATE_PASSWORD>\(.*\)</CLIENT_CERTIFICATE_PASSWORD>.*:\1:p' "$cfg")"
+targets=()
+for dir in "$@"; do mkdir -p "$dir"; targets+=("$(cd "$dir" && pwd)"); done
+mkdir -p "$certs"
+cd "$certs"
+if [ ! -f server.key ]; then
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=services-web.etnic.be" \
+    -addext "subjectAltName=DNS:services-web.etnic.be,DNS:localhost,IP:127.0.0.1" \
+    -keyout server.key -out server.crt 2>/dev/null
+  openssl x509 -in server.crt -outform der -out ServerCertificate.cer
+fi
+if [ ! -f client.key ]; then
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=backend-client" \
+    -keyout client.key -out client.crt 2>/dev/null
+  openssl pkcs12 -export -in client.crt -inkey client.key -out ClientCertificate.pfx \
+    -passout "pass:$password" -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1
+fi
+for dir in "${targets[@]}"; do
+  cp ServerCertificate.cer ClientCertificate.pfx "$dir/"
+done
