@@ -1,6 +1,13 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading;
+using Xunit;
+
+// The tests share the console, the certificate stores and the stand-in server's store.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Backend.Tests
 {
@@ -25,6 +32,59 @@ namespace Backend.Tests
             string dir = Path.Combine(Path.GetTempPath(), "backend-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
+        }
+
+        static int lastId = Environment.TickCount & 0xFFFFF;
+
+        /// <summary>A number no other test of this run uses, to keep records apart in the stand-in server.</summary>
+        public static int NextId() => Interlocked.Increment(ref lastId);
+
+        /// <summary>A working directory holding Trsin and Trsout, with the input file written into it.</summary>
+        public static string WorkDir(string input, out string inputFile)
+        {
+            string dir = NewFolder();
+            Directory.CreateDirectory(Path.Combine(dir, "Trsin"));
+            Directory.CreateDirectory(Path.Combine(dir, "Trsout"));
+            inputFile = Path.Combine(dir, "input.xml");
+            File.WriteAllText(inputFile, input);
+            return dir;
+        }
+
+        /// <summary>Calls a program's Main in this process and returns what it printed.</summary>
+        public static string RunMain(Type program, params string[] args)
+        {
+            var console = Console.Out;
+            var output = new StringWriter();
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Console.SetOut(output);
+            try
+            {
+                program.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(null, new object[] { args });
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+            finally
+            {
+                Console.SetOut(console);
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            return output.ToString();
+        }
+
+        /// <summary>Puts the stand-in certificates (stubs/make-certs.sh) into the LocalMachine Root store, once.</summary>
+        public static void InstallInLocalMachineRoot()
+        {
+            var store = new X509Store(StoreName.Root, StoreLocation.LocalMachine);
+            store.Open(OpenFlags.ReadWrite);
+            foreach (string file in new[] { "server.crt", "client.crt" })
+            {
+                var certificate = new X509Certificate2(Path.Combine(Root, "stubs", "certs", file));
+                if (!store.Certificates.Contains(certificate))
+                    store.Add(certificate);
+            }
+            store.Close();
         }
 
         /// <summary>Runs "mono exe args" in workDir, with a newline on standard input; returns what it printed.</summary>
