@@ -14,11 +14,11 @@ public static class Document1
 
     static readonly Dictionary<string, Declaration> Declarations = new();
 
-    public static void Register(Dictionary<string, Func<XElement, Reply>> operations)
+    public static void Register(Dictionary<string, Func<XElement, XNamespace, Reply>> operations)
     {
-        operations["LireDocument1"] = request => Handle(request, "LireDocument1Reponse", Lire);
-        operations["ModifierDocument1"] = request => Handle(request, "ModifierDocument1Reponse", Modifier);
-        operations["ApprouverDocument1"] = request => Handle(request, "ApprouverDocument1Reponse", Approuver);
+        operations["LireDocument1"] = (request, ns) => Handle(request, "LireDocument1Reponse", Lire);
+        operations["ModifierDocument1"] = (request, ns) => Handle(request, "ModifierDocument1Reponse", Modifier);
+        operations["ApprouverDocument1"] = (request, ns) => Handle(request, "ApprouverDocument1Reponse", Approuver);
     }
 
     static Reply Handle(XElement request, string reply, Func<XElement, string, string, Reply> operation)

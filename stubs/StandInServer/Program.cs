@@ -13,21 +13,22 @@ builder.WebHost.ConfigureKestrel(kestrel => kestrel.Listen(System.Net.IPAddress.
     listen.UseHttps(X509Certificate2.CreateFromPemFile(Path.Combine(certs, "server.crt"), Path.Combine(certs, "server.key")))));
 var app = builder.Build();
 
-var operations = new Dictionary<string, Func<XElement, Reply>>();
+var operations = new Dictionary<string, Func<XElement, XNamespace, Reply>>();
 Document1.Register(operations);
+Organisations.Register(operations);
 
 app.MapPost("/ecole", async (HttpContext http) =>
 {
     XNamespace soap = "http://schemas.xmlsoap.org/soap/envelope/";
     var envelope = await XDocument.LoadAsync(http.Request.Body, LoadOptions.None, http.RequestAborted);
     var part = envelope.Root.Element(soap + "Body").Elements().First();
-    // Reply children take the namespace of the request part's children.
+    // Reply children take the namespace of the request part's children, unless the operation gave them one.
     XNamespace ns = part.Elements().Select(e => e.Name.Namespace).FirstOrDefault() ?? XNamespace.None;
     var headers = envelope.Root.Element(soap + "Header")?.Elements().ToList() ?? new List<XElement>();
     Reply reply = operations.TryGetValue(part.Name.LocalName, out var operation)
-        ? operation(Soap.Local(part))
+        ? operation(Soap.Local(part), ns)
         : Reply.Failure(part.Name.LocalName + "Reponse", "Opération inconnue : " + part.Name.LocalName);
-    foreach (var child in reply.Part.Descendants())
+    foreach (var child in reply.Part.Descendants().Where(e => e.Name.Namespace == XNamespace.None))
         child.Name = ns + child.Name.LocalName;
     var replyHeaders = reply.Headers.Select(h =>
         new XElement((headers.FirstOrDefault(r => r.Name.LocalName == h.Key)?.Name.Namespace ?? ns) + h.Key, h.Value));

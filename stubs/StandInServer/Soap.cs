@@ -28,6 +28,14 @@ public static class Soap
             element.Attributes().Where(a => !a.IsNamespaceDeclaration && a.Name.Namespace == XNamespace.None),
             element.Nodes().Select(n => n is XElement e ? Local(e) : n));
 
+    /// <summary>Puts the element and all below it into the namespace.</summary>
+    public static XElement In(this XElement element, XNamespace ns)
+    {
+        foreach (var e in element.DescendantsAndSelf())
+            e.Name = ns + e.Name.LocalName;
+        return element;
+    }
+
     public static string Text(this XElement element, string path)
     {
         foreach (var name in path.Split('/'))
