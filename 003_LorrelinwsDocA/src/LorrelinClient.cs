@@ -7,6 +7,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.Text;
 using System.Xml;
+using Lorrelin.wsDocA2022;
 
 namespace Lorrelin.wsDocA
 {
