@@ -3,7 +3,8 @@
 # openssl, a server certificate for services-web.etnic.be (and localhost) and a client certificate,
 # then reuses them. Kept in stubs/certs: server.crt/server.key (PEM, served by the stand-in server),
 # ServerCertificate.cer (DER, for the installer) and ClientCertificate.pfx (password from the
-# installer's .cfg, in the PKCS#12 form Mono reads).
+# installer's .cfg, in the PKCS#12 form Mono reads), and server.pfx (the same, for the tests' own TLS
+# listener).
 # Usage: stubs/make-certs.sh [folder ...]   copies the .cer and .pfx into each folder given.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
@@ -19,6 +20,10 @@ if [ ! -f server.key ]; then
     -addext "subjectAltName=DNS:services-web.etnic.be,DNS:localhost,IP:127.0.0.1" \
     -keyout server.key -out server.crt 2>/dev/null
   openssl x509 -in server.crt -outform der -out ServerCertificate.cer
+fi
+if [ ! -f server.pfx ]; then
+  openssl pkcs12 -export -in server.crt -inkey server.key -out server.pfx -passout "pass:$password" \
+    -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1
 fi
 if [ ! -f client.key ]; then
   openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=backend-client" \

@@ -11,6 +11,7 @@ using System.Text;
 using System.Xml;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
+using Lorrelin.wsDocA2022;
 
 namespace ZENVIRA.wsSauvegarderEtudiants
 {

@@ -16,6 +16,7 @@ var app = builder.Build();
 var operations = new Dictionary<string, Func<XElement, XNamespace, Reply>>();
 Document1.Register(operations);
 Organisations.Register(operations);
+Etudiants.Register(operations);
 
 app.MapPost("/ecole", async (HttpContext http) =>
 {

@@ -1,0 +1,18 @@
+namespace ZENVIRA.wsSauvegarderEtudiants
+{
+    /// <summary>
+    /// Holds the subject names used to find the client and server certificates in the current
+    /// user's Root store, where the certificate installer puts them.
+    /// </summary>
+    public class ZENVIRACertificat
+    {
+        public ZENVIRACertificat(string _CLIENT_CERTIFICATE_NAME, string _SERVER_CERTIFICATE_COMPLETE_NAME)
+        {
+            CLIENT_CERTIFICATE_NAME = _CLIENT_CERTIFICATE_NAME;
+            SERVER_CERTIFICATE_COMPLETE_NAME = _SERVER_CERTIFICATE_COMPLETE_NAME;
+        }
+
+        public string CLIENT_CERTIFICATE_NAME { get; set; }
+        public string SERVER_CERTIFICATE_COMPLETE_NAME { get; set; }
+    }
+}
