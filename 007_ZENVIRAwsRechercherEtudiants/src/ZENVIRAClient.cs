@@ -6,6 +6,7 @@ namespace ZENVIRA.wsRechercherEtudiants
    using System.ServiceModel;
    using System.ServiceModel.Channels;
    using System.Xml;
+   using Lorrelin.wsDocA2022;
 
    public class ZENVIRAClient
    {

@@ -1,8 +1,8 @@
-namespace ZENVIRA.wsSauvegarderEtudiants
+namespace ZENVIRA
 {
     /// <summary>
     /// Holds the subject names used to find the client and server certificates in the current
-    /// user's Root store, where the certificate installer puts them.
+    /// user's Root store, where the certificate installer puts them. Shared by the ZENVIRA parts.
     /// </summary>
     public class ZENVIRACertificat
     {

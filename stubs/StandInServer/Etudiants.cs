@@ -16,6 +16,8 @@ public static class Etudiants
     public static void Register(Dictionary<string, Func<XElement, XNamespace, Reply>> operations)
     {
         operations["enregistrerEtudiantRequete"] = (request, ns) => WithRequestId(Enregistrer(request));
+        operations["rechercherEtudiantsRequete"] = (request, ns) => WithRequestId(Rechercher(request));
+        operations["lireEtudiantRequete"] = (request, ns) => WithRequestId(Lire(request));
     }
 
     public static Reply WithRequestId(Reply reply)
@@ -55,6 +57,45 @@ public static class Etudiants
             return Reply.Success(reply, new XElement("cfNum", etudiant.CfNum));
         }
     }
+
+    /// <summary>By niss exactly; else by nom, and by prenom, birth date and sex where they are sent, ignoring case.</summary>
+    static Reply Rechercher(XElement request)
+    {
+        string niss = request.Text("niss");
+        var criteria = new (string Value, Func<Etudiant, string> Of)[]
+        {
+            (request.Text("nom"), e => e.Nom), (request.Text("prenom"), e => e.Prenom),
+            (Date(request.Text("dateNaissance")), e => Date(e.DateNaissance)), (request.Text("sexe"), e => e.Sexe)
+        };
+        lock (Students)
+        {
+            var found = niss != null
+                ? Students.Where(e => e.Niss == niss)
+                : Students.Where(e => criteria.All(c => c.Value == null || string.Equals(c.Value, c.Of(e), StringComparison.OrdinalIgnoreCase)));
+            return Reply.Success("rechercherEtudiantsReponse", found.Select(e => Describe(e)).ToList());
+        }
+    }
+
+    static Reply Lire(XElement request)
+    {
+        lock (Students)
+        {
+            var etudiant = Students.FirstOrDefault(e => e.CfNum == request.Text("cfNum"));
+            return etudiant == null
+                ? Reply.Failure("lireEtudiantReponse", "Etudiant inconnu : " + request.Text("cfNum"))
+                : Reply.Success("lireEtudiantReponse", Describe(etudiant));
+        }
+    }
+
+    static XElement Describe(Etudiant e) =>
+        new("etudiant", new XElement("cfNum", e.CfNum),
+            new[] { ("niss", e.Niss), ("nom", e.Nom), ("prenom", e.Prenom), ("dateNaissance", e.DateNaissance), ("sexe", e.Sexe) }
+                .Where(f => f.Item2 != null).Select(f => new XElement(f.Item1, f.Item2)));
+
+    /// <summary>A birth date as yyyy-MM-dd, whether sent so or as dd/MM/yyyy.</summary>
+    static string Date(string text) =>
+        DateTime.TryParse(text, new System.Globalization.CultureInfo("fr-BE"), System.Globalization.DateTimeStyles.None, out var date)
+            ? date.ToString("yyyy-MM-dd") : text;
 
     static Etudiant Add(Etudiant etudiant)
     {
