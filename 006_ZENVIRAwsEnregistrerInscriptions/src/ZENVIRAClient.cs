@@ -4,6 +4,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.Text;
 using System.Xml;
+using Lorrelin.wsDocA2022;
 
 namespace ZENVIRA.wsEnregistrerInscriptions
 {

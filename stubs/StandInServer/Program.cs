@@ -17,6 +17,7 @@ var operations = new Dictionary<string, Func<XElement, XNamespace, Reply>>();
 Document1.Register(operations);
 Organisations.Register(operations);
 Etudiants.Register(operations);
+Inscriptions.Register(operations);
 
 app.MapPost("/ecole", async (HttpContext http) =>
 {
