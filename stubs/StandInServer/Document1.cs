@@ -1,10 +1,10 @@
-// Part of the stand-in server (stubs/): the Document1 service. Declarations are kept in memory, keyed
-// by anneeScolaire, etabId, numAdmFormation and numOrganisation.
+// Part of the stand-in server (stubs/): the Document1 and Document1D services, each with its own store.
+// Declarations are kept in memory, keyed by anneeScolaire, etabId, numAdmFormation and numOrganisation.
 using System.Xml.Linq;
 
 namespace StandInServer;
 
-public static class Document1
+public class Document1
 {
     class Declaration
     {
@@ -12,16 +12,18 @@ public static class Document1
         public bool Approved;
     }
 
-    static readonly Dictionary<string, Declaration> Declarations = new();
+    readonly Dictionary<string, Declaration> Declarations = new();
 
-    public static void Register(Dictionary<string, Func<XElement, XNamespace, Reply>> operations)
+    /// <summary>Registers the three operations of a document (Document1 or Document1D).</summary>
+    public static void Register(Dictionary<string, Func<XElement, XNamespace, Reply>> operations, string document)
     {
-        operations["LireDocument1"] = (request, ns) => Handle(request, "LireDocument1Reponse", Lire);
-        operations["ModifierDocument1"] = (request, ns) => Handle(request, "ModifierDocument1Reponse", Modifier);
-        operations["ApprouverDocument1"] = (request, ns) => Handle(request, "ApprouverDocument1Reponse", Approuver);
+        var service = new Document1();
+        operations["Lire" + document] = (request, ns) => service.Handle(request, "Lire" + document + "Reponse", service.Lire);
+        operations["Modifier" + document] = (request, ns) => service.Handle(request, "Modifier" + document + "Reponse", service.Modifier);
+        operations["Approuver" + document] = (request, ns) => service.Handle(request, "Approuver" + document + "Reponse", service.Approuver);
     }
 
-    static Reply Handle(XElement request, string reply, Func<XElement, string, string, Reply> operation)
+    Reply Handle(XElement request, string reply, Func<XElement, string, string, Reply> operation)
     {
         if (string.IsNullOrEmpty(request.Text("id/anneeScolaire")))
             return Reply.Failure(reply, "anneeScolaire est obligatoire");
@@ -31,21 +33,21 @@ public static class Document1
             return operation(request, key, reply);
     }
 
-    static Reply Lire(XElement request, string key, string reply) =>
+    Reply Lire(XElement request, string key, string reply) =>
         Declarations.TryGetValue(key, out var declaration)
             ? Answer(reply, declaration)
             : Reply.Failure(reply, "Document1 inconnu : " + key);
 
-    static Reply Modifier(XElement request, string key, string reply)
+    Reply Modifier(XElement request, string key, string reply)
     {
         if (Declarations.TryGetValue(key, out var declaration) && declaration.Approved)
             return Reply.Failure(reply, "Document1 approuvé : modification refusée");
         return Answer(reply, Store(request, key, false));
     }
 
-    static Reply Approuver(XElement request, string key, string reply) => Answer(reply, Store(request, key, true));
+    Reply Approuver(XElement request, string key, string reply) => Answer(reply, Store(request, key, true));
 
-    static Declaration Store(XElement request, string key, bool approved)
+    Declaration Store(XElement request, string key, bool approved)
     {
         var declaration = new Declaration { Lines = request.Elements("populationListe").ToList(), Approved = approved };
         Declarations[key] = declaration;

@@ -14,7 +14,8 @@ builder.WebHost.ConfigureKestrel(kestrel => kestrel.Listen(System.Net.IPAddress.
 var app = builder.Build();
 
 var operations = new Dictionary<string, Func<XElement, XNamespace, Reply>>();
-Document1.Register(operations);
+Document1.Register(operations, "Document1");
+Document1.Register(operations, "Document1D");
 Organisations.Register(operations);
 Etudiants.Register(operations);
 Inscriptions.Register(operations);
