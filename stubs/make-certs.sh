@@ -1,19 +1,22 @@
 #!/usr/bin/env bash
 # Stand-in for the certificates the suite gets from the remote services' owner: makes, once, with
 # openssl, a server certificate for services-web.etnic.be (and localhost) and a client certificate,
-# then reuses them. Kept in stubs/certs: server.crt/server.key (PEM, served by the stand-in server),
-# ServerCertificate.cer (DER, for the installer) and ClientCertificate.pfx (password from the
-# installer's .cfg, in the PKCS#12 form Mono reads), and server.pfx (the same, for the tests' own TLS
-# listener).
+# then reuses them. They are kept once per machine, in $BACKEND_CERTS (by default
+# ~/.local/share/backend-stand-in-certs), so that every checkout uses the same ones and the certificate
+# stores never hold two of a subject; stubs/certs links there. They are server.crt/server.key (PEM,
+# served by the stand-in server), ServerCertificate.cer (DER, for the installer), ClientCertificate.pfx
+# (password from the installer's .cfg, in the PKCS#12 form Mono reads) and server.pfx (the same, for
+# the tests' own TLS listener).
 # Usage: stubs/make-certs.sh [folder ...]   copies the .cer and .pfx into each folder given.
 set -euo pipefail
 here="$(cd "$(dirname "$0")" && pwd)"
-certs="$here/certs"
+certs="${BACKEND_CERTS:-$HOME/.local/share/backend-stand-in-certs}"
 cfg="$here/../005_ZENVIRAInstallationCertificat/ZENVIRA.InstallationCertificat.cfg"
 password="$(sed -n 's:.*<CLIENT_CERTIFICATE_PASSWORD>\(.*\)</CLIENT_CERTIFICATE_PASSWORD>.*:\1:p' "$cfg")"
 targets=()
 for dir in "$@"; do mkdir -p "$dir"; targets+=("$(cd "$dir" && pwd)"); done
 mkdir -p "$certs"
+ln -sfn "$certs" "$here/certs"
 cd "$certs"
 if [ ! -f server.key ]; then
   openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=services-web.etnic.be" \

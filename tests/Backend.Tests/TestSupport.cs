@@ -73,7 +73,7 @@ namespace Backend.Tests
             return output.ToString();
         }
 
-        /// <summary>Puts the stand-in certificates (stubs/make-certs.sh) into the LocalMachine Root store, once.</summary>
+        /// <summary>Puts the stand-in certificates (stubs/make-certs.sh) into the LocalMachine Root store, alone of their subjects.</summary>
         public static void InstallInLocalMachineRoot()
         {
             var store = new X509Store(StoreName.Root, StoreLocation.LocalMachine);
@@ -81,8 +81,8 @@ namespace Backend.Tests
             foreach (string file in new[] { "server.crt", "client.crt" })
             {
                 var certificate = new X509Certificate2(Path.Combine(Root, "stubs", "certs", file));
-                if (!store.Certificates.Contains(certificate))
-                    store.Add(certificate);
+                store.RemoveRange(store.Certificates.Find(X509FindType.FindBySubjectName, certificate.GetNameInfo(X509NameType.SimpleName, false), false));
+                store.Add(certificate);
             }
             store.Close();
         }
