@@ -15,15 +15,9 @@ public static class Etudiants
 
     public static void Register(Dictionary<string, Func<XElement, XNamespace, Reply>> operations)
     {
-        operations["enregistrerEtudiantRequete"] = (request, ns) => WithRequestId(Enregistrer(request));
-        operations["rechercherEtudiantsRequete"] = (request, ns) => WithRequestId(Rechercher(request));
-        operations["lireEtudiantRequete"] = (request, ns) => WithRequestId(Lire(request));
-    }
-
-    public static Reply WithRequestId(Reply reply)
-    {
-        reply.Headers["requestId"] = Guid.NewGuid().ToString();
-        return reply;
+        operations["enregistrerEtudiantRequete"] = (request, ns) => Enregistrer(request).WithNewId("requestId");
+        operations["rechercherEtudiantsRequete"] = (request, ns) => Rechercher(request).WithNewId("requestId");
+        operations["lireEtudiantRequete"] = (request, ns) => Lire(request).WithNewId("requestId");
     }
 
     static Reply Enregistrer(XElement request)

@@ -12,14 +12,8 @@ public static class Inscriptions
 
     public static void Register(Dictionary<string, Func<XElement, XNamespace, Reply>> operations)
     {
-        operations["enregistrerInscriptionRequete"] = (request, ns) => WithToken(Save(request, "enregistrerInscriptionReponse", true));
-        operations["modifierInscriptionRequete"] = (request, ns) => WithToken(Save(request, "modifierInscriptionReponse", false));
-    }
-
-    static Reply WithToken(Reply reply)
-    {
-        reply.Headers["token"] = Guid.NewGuid().ToString();
-        return reply;
+        operations["enregistrerInscriptionRequete"] = (request, ns) => Save(request, "enregistrerInscriptionReponse", true).WithNewId("token");
+        operations["modifierInscriptionRequete"] = (request, ns) => Save(request, "modifierInscriptionReponse", false).WithNewId("token");
     }
 
     static Reply Save(XElement request, string reply, bool create)

@@ -9,6 +9,13 @@ public class Reply
     public XElement Part { get; init; }
     public Dictionary<string, string> Headers { get; } = new();
 
+    /// <summary>Sets the header to a new id, as the services do with requestId and token.</summary>
+    public Reply WithNewId(string header)
+    {
+        Headers[header] = Guid.NewGuid().ToString();
+        return this;
+    }
+
     public static Reply Success(string name, params object[] content) =>
         new() { Part = new XElement(name, new XElement("success", "true"), content) };
 

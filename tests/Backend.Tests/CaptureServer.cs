@@ -54,14 +54,9 @@ namespace Backend.Tests
                         tls.Write(reply, 0, reply.Length);
                     }
             }
-            catch (Exception) when (!listener.Server.IsBound)
+            catch (Exception)
             {
-            }
-            catch (ObjectDisposedException)
-            {
-            }
-            catch (SocketException)
-            {
+                // Dispose stopped the listener, or a client broke off: the test reads what was kept.
             }
         }
 
