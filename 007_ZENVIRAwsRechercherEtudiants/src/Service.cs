@@ -398,6 +398,8 @@ namespace ZENVIRA.wsRechercherEtudiants {
         
         public ZENVIRARechercheEtudiantsV1PortTypeClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
+            // stubs/WcfMono: reads the requestId header of the replies, which Mono's formatter leaves out.
+            this.Endpoint.Behaviors.Add(new WcfMono.ReplyHeadersBehavior());
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]

@@ -27,7 +27,7 @@ namespace Backend.Tests
             (etudiant.ReponseRechercherEtudiants.etudiant ?? new rechercher::ZENVIRA.wsRechercherEtudiants.EtudiantType[0]).Select(e => e.cfNum).ToArray();
 
         [Fact]
-        public void SearchByNissFindsTheRegisteredStudent()
+        public void SearchByNissFindsTheRegisteredStudentAndKeepsTheRequestId()
         {
             string niss = "87" + TestSupport.NextId();
             string cfNum = SauvegarderEtudiantsTests.Register(SauvegarderEtudiantsTests.Niss(niss))[0].ReponseEnregistrerEtudiant.cfNum;
@@ -37,6 +37,7 @@ namespace Backend.Tests
             Assert.True(searched[0].ReponseRechercherEtudiants.success);
             Assert.Equal(new[] { cfNum }, Found(searched[0]));
             Assert.Equal(niss, searched[0].ReponseRechercherEtudiants.etudiant[0].niss);
+            Assert.True(System.Guid.TryParse(searched[0].RequestId, out _), "requestId header: " + searched[0].RequestId);
         }
 
         [Fact]

@@ -1,0 +1,74 @@
+// Stand-in for what Mono's WCF lacks: its XmlSerializer message formatter reads no SOAP header of a
+// reply (its MessageToHeaderObjects returns null), so the [MessageHeader] members of a reply message
+// contract, such as requestId, come back empty. ReplyHeadersBehavior wraps the formatter of each client
+// operation whose reply has headers: once the body is read, each header member left empty is read from
+// the reply's header of that name and namespace. A member the formatter filled is left as it is.
+using System.Reflection;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
+using System.Xml.Serialization;
+
+namespace WcfMono
+{
+    public class ReplyHeadersBehavior : IEndpointBehavior
+    {
+        public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters) { }
+
+        public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime)
+        {
+            foreach (OperationDescription operation in endpoint.Contract.Operations)
+            {
+                foreach (MessageDescription message in operation.Messages)
+                {
+                    if (message.Direction == MessageDirection.Output && message.Headers.Count > 0)
+                    {
+                        ClientOperation clientOperation = clientRuntime.Operations[operation.Name];
+                        clientOperation.Formatter = new ReplyHeadersFormatter(clientOperation.Formatter, message.Headers);
+                    }
+                }
+            }
+        }
+
+        public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher) { }
+
+        public void Validate(ServiceEndpoint endpoint) { }
+    }
+
+    class ReplyHeadersFormatter : IClientMessageFormatter
+    {
+        readonly IClientMessageFormatter inner;
+        readonly MessageHeaderDescriptionCollection headers;
+
+        public ReplyHeadersFormatter(IClientMessageFormatter inner, MessageHeaderDescriptionCollection headers)
+        {
+            this.inner = inner;
+            this.headers = headers;
+        }
+
+        public Message SerializeRequest(MessageVersion messageVersion, object[] parameters)
+        {
+            return inner.SerializeRequest(messageVersion, parameters);
+        }
+
+        public object DeserializeReply(Message message, object[] parameters)
+        {
+            object reply = inner.DeserializeReply(message, parameters);
+
+            foreach (MessageHeaderDescription header in headers)
+            {
+                // Generated message contracts hold their headers in public fields.
+                var field = (FieldInfo)header.MemberInfo;
+                int index = message.Headers.FindHeader(header.Name, header.Namespace);
+
+                if (index >= 0 && field.GetValue(reply) == null)
+                {
+                    var serializer = new XmlSerializer(header.Type, new XmlRootAttribute(header.Name) { Namespace = header.Namespace });
+                    field.SetValue(reply, serializer.Deserialize(message.Headers.GetReaderAtHeader(index)));
+                }
+            }
+
+            return reply;
+        }
+    }
+}
