@@ -3,6 +3,7 @@
 // contract, such as requestId, come back empty. ReplyHeadersBehavior wraps the formatter of each client
 // operation whose reply has headers: once the body is read, each header member left empty is read from
 // the reply's header of that name and namespace. A member the formatter filled is left as it is.
+using System.Collections.Generic;
 using System.Reflection;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
@@ -38,12 +39,17 @@ namespace WcfMono
     class ReplyHeadersFormatter : IClientMessageFormatter
     {
         readonly IClientMessageFormatter inner;
-        readonly MessageHeaderDescriptionCollection headers;
+        // One serializer per header, made once: XmlSerializer caches none made with an XmlRootAttribute.
+        readonly Dictionary<MessageHeaderDescription, XmlSerializer> serializers = new Dictionary<MessageHeaderDescription, XmlSerializer>();
 
         public ReplyHeadersFormatter(IClientMessageFormatter inner, MessageHeaderDescriptionCollection headers)
         {
             this.inner = inner;
-            this.headers = headers;
+
+            foreach (MessageHeaderDescription header in headers)
+            {
+                serializers[header] = new XmlSerializer(header.Type, new XmlRootAttribute(header.Name) { Namespace = header.Namespace });
+            }
         }
 
         public Message SerializeRequest(MessageVersion messageVersion, object[] parameters)
@@ -55,16 +61,15 @@ namespace WcfMono
         {
             object reply = inner.DeserializeReply(message, parameters);
 
-            foreach (MessageHeaderDescription header in headers)
+            foreach (var pair in serializers)
             {
                 // Generated message contracts hold their headers in public fields.
-                var field = (FieldInfo)header.MemberInfo;
-                int index = message.Headers.FindHeader(header.Name, header.Namespace);
+                var field = (FieldInfo)pair.Key.MemberInfo;
+                int index = message.Headers.FindHeader(pair.Key.Name, pair.Key.Namespace);
 
                 if (index >= 0 && field.GetValue(reply) == null)
                 {
-                    var serializer = new XmlSerializer(header.Type, new XmlRootAttribute(header.Name) { Namespace = header.Namespace });
-                    field.SetValue(reply, serializer.Deserialize(message.Headers.GetReaderAtHeader(index)));
+                    field.SetValue(reply, pair.Value.Deserialize(message.Headers.GetReaderAtHeader(index)));
                 }
             }
 
