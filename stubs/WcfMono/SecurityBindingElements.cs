@@ -1,5 +1,5 @@
-// Stand-in for the parts of WCF that Mono's System.ServiceModel lacks or leaves unimplemented
-// (see shared/NOTES.md). Compiled into every service part under the framework's own full names, so
+// Stand-in for the parts of WCF that Mono's System.ServiceModel lacks or leaves unimplemented.
+// Compiled into every service part only off Windows, under the framework's own full names, so
 // C# takes these over Mono's (warning CS0436, suppressed in the projects).
 // The security elements only pass the messages through: NO WS-Security header is sent or checked,
 // neither the user name token nor a signature. ClientViaBehavior sends to the physical address.
