@@ -163,7 +163,7 @@ namespace ZENVIRA.InstallationCertificat
 
             try
             {
-                stream = file.Open(FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+                stream = file.Open(FileMode.Open, FileAccess.Read, FileShare.None);
             }
             catch (IOException)
             {

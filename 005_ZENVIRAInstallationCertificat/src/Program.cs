@@ -8,9 +8,9 @@ namespace ZENVIRA.InstallationCertificat
     class Program
     {
         /// <summary>
-        /// Installs the server certificate and then the client certificate into the current user's
-        /// Root store, deleting any certificate with the same subject first. Every error ends up in
-        /// the single catch at the bottom.
+        /// Installs the server certificate into the current user's Root store and then the client
+        /// certificate into the current user's personal (My) store, deleting any certificate with the
+        /// same subject first. Every error ends up in the single catch at the bottom.
         /// </summary>
         static void Main(string[] args)
         {
@@ -60,10 +60,9 @@ namespace ZENVIRA.InstallationCertificat
                 // name is empty.
                 if (!String.IsNullOrEmpty(serverCertificateName))
                 {
-                    // FindBySubjectName matches substrings and validOnly=true skips untrusted or
-                    // expired certificates, so invalid old copies are kept and similar subjects
-                    // may be removed.
-                    X509Certificate2Collection foundCertificatesServer = storeServer.Certificates.Find(X509FindType.FindBySubjectName, serverCertificateSimpleName, true);
+                    // The exact subject, valid or not: expired old copies are removed, and
+                    // certificates whose subject only contains the name are kept.
+                    X509Certificate2Collection foundCertificatesServer = storeServer.Certificates.Find(X509FindType.FindBySubjectDistinguishedName, certificate.Subject, false);
                     result_delete = true;
                     Console.WriteLine("nombre de certificats " + serverCertificateName + " (" + serverCertificateSimpleName + ") : " + foundCertificatesServer.Count);
                     foreach (X509Certificate2 item in foundCertificatesServer)
@@ -110,12 +109,12 @@ namespace ZENVIRA.InstallationCertificat
 
                 // CERTIFICAT CLIENT
 
-                X509Store storeClient = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+                X509Store storeClient = new X509Store(StoreName.My, StoreLocation.CurrentUser);
                 storeClient.Open(OpenFlags.ReadWrite);
 
                 if (!String.IsNullOrEmpty(clientCertificateName))
                 {
-                    X509Certificate2Collection foundCertificatesClient = storeClient.Certificates.Find(X509FindType.FindBySubjectName, clientCertificateSimpleName, true);
+                    X509Certificate2Collection foundCertificatesClient = storeClient.Certificates.Find(X509FindType.FindBySubjectDistinguishedName, certificate2.Subject, false);
                     result_delete = true;
                     Console.WriteLine("nombre de certificats " + clientCertificateName + " (" + clientCertificateSimpleName + ") : " + foundCertificatesClient.Count);
                     foreach (X509Certificate2 item in foundCertificatesClient)

@@ -62,13 +62,14 @@ namespace ZENVIRA.wsEnregistrerInscriptions
             //// Lier vers le certificat
             client.ClientCredentials.ClientCertificate.SetCertificate(
                        System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser,
-                       System.Security.Cryptography.X509Certificates.StoreName.Root,
+                       System.Security.Cryptography.X509Certificates.StoreName.My,
                        System.Security.Cryptography.X509Certificates.X509FindType.FindBySubjectName,
                        subjectClient);
 
-            // Both certificates are looked up by subject name in CurrentUser\Root. If no match or
-            // several matches are found, SetCertificate or SetDefaultCertificate throws. This
-            // happens during construction, before any record is read.
+            // Both certificates are looked up by subject name, the client's in CurrentUser\My and
+            // the service's in CurrentUser\Root. If no match or several matches are found,
+            // SetCertificate or SetDefaultCertificate throws. This happens during construction,
+            // before any record is read.
             client.ClientCredentials.ServiceCertificate.SetDefaultCertificate(
                    System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser,
                    System.Security.Cryptography.X509Certificates.StoreName.Root,

@@ -53,10 +53,10 @@ namespace ZENVIRA.wsRechercherEtudiants
 
          // choix du certificat du "client"
          System.Security.Cryptography.X509Certificates.StoreLocation location = System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser;
-         System.Security.Cryptography.X509Certificates.StoreName storeName = System.Security.Cryptography.X509Certificates.StoreName.Root;
+         System.Security.Cryptography.X509Certificates.StoreName storeName = System.Security.Cryptography.X509Certificates.StoreName.My;
          System.Security.Cryptography.X509Certificates.X509FindType findType = System.Security.Cryptography.X509Certificates.X509FindType.FindBySubjectName;
          object name = subjectClient;
-         // The client certificate is looked up by subject name in the CurrentUser Root store. If
+         // The client certificate is looked up by subject name in the CurrentUser My store. If
          // no certificate matches the subject, the lookup throws here, before the channel opens.
          channel.ClientCredentials.ClientCertificate.SetCertificate(location, storeName, findType, name);
 
@@ -65,7 +65,7 @@ namespace ZENVIRA.wsRechercherEtudiants
          System.Security.Cryptography.X509Certificates.StoreName storeName2 = System.Security.Cryptography.X509Certificates.StoreName.Root;
          System.Security.Cryptography.X509Certificates.X509FindType findType2 = System.Security.Cryptography.X509Certificates.X509FindType.FindBySubjectName;
          object name2 = subjectServer;
-         // The service certificate is looked up the same way, by subject name in CurrentUser Root.
+         // The service certificate is looked up by subject name in CurrentUser Root.
          channel.ClientCredentials.ServiceCertificate.SetDefaultCertificate(location2, storeName2, findType2, name2);
 
          // ChainTrust means the service certificate must chain to a trusted root, not just match

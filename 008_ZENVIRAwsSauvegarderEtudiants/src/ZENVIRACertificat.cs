@@ -1,8 +1,9 @@
 namespace ZENVIRA
 {
     /// <summary>
-    /// Holds the subject names used to find the client and server certificates in the current
-    /// user's Root store, where the certificate installer puts them. Shared by the ZENVIRA parts.
+    /// Holds the subject names used to find the client certificate in the current user's My store
+    /// and the server certificate in its Root store, where the certificate installer puts them.
+    /// Shared by the ZENVIRA parts.
     /// </summary>
     public class ZENVIRACertificat
     {

@@ -50,11 +50,11 @@ namespace ZENVIRA.wsSauvegarderEtudiants
 			EndpointAddress endpointAddress = new EndpointAddress(new Uri(targetAddress));
 			var client = new ZENVIRAEnregistrerEtudiantV1PortTypeClient(binding, endpointAddress);
 
-			// Both certificates are looked up by subject name in the current user's Root store; if
-			// no certificate there matches, setting the credential fails.
+			// Both certificates are looked up by subject name, the client's in the current user's My
+			// store and the service's in its Root store; if none matches, setting the credential fails.
 			client.ClientCredentials.ClientCertificate.SetCertificate(
 				StoreLocation.CurrentUser,
-				StoreName.Root,
+				StoreName.My,
 				X509FindType.FindBySubjectName,
 				subjectClient);
 

@@ -28,9 +28,9 @@ namespace Backend.Tests
 
         static string ShippedCfg => File.ReadAllText(Path.Combine(TestSupport.Root, "005_ZENVIRAInstallationCertificat", Cfg));
 
-        static int CountInRoot(string subject, bool remove = false)
+        internal static int Count(StoreName name, string subject, bool remove = false)
         {
-            var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+            var store = new X509Store(name, StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadWrite);
             var found = store.Certificates.Find(X509FindType.FindBySubjectName, subject, false);
             if (remove)
@@ -40,20 +40,57 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void InstallsServerAndClientCertificatesIntoCurrentUserRoot()
+        public void InstallsTheServerCertificateIntoCurrentUserRootAndTheClientCertificateIntoMy()
         {
-            CountInRoot(ServerSubject, true);
-            CountInRoot(ClientSubject, true);
+            Count(StoreName.Root, ServerSubject, true);
+            Count(StoreName.Root, ClientSubject, true);
+            Count(StoreName.My, ClientSubject, true);
             string dir = InstallerFolder(ShippedCfg);
 
             string output = TestSupport.RunExe(Path.Combine(dir, Exe), dir);
 
             Assert.Contains("après add ClientCertificate (backend-client)", output);
-            Assert.True(CountInRoot(ServerSubject) > 0, output);
-            Assert.True(CountInRoot(ClientSubject) > 0, output);
+            Assert.True(Count(StoreName.Root, ServerSubject) > 0, output);
+            Assert.True(Count(StoreName.My, ClientSubject) > 0, output);
+            Assert.Equal(0, Count(StoreName.Root, ClientSubject));
             string log = File.ReadAllText(Path.Combine(dir, "CertificatSIEL.txt"));
             Assert.Contains("Simple Name server : services-web.etnic.be", log);
             Assert.Contains("Simple Name client : backend-client", log);
+        }
+
+        [Fact]
+        public void RemovesExpiredCopiesOfTheServerCertificateAndKeepsOtherSubjectsContainingItsName()
+        {
+            var expired = new X509Certificate2(Path.Combine(TestSupport.Root, "stubs", "certs", "old-server.crt"));
+            var other = new X509Certificate2(Path.Combine(TestSupport.Root, "stubs", "certs", "other-server.crt"));
+            var store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadWrite);
+            store.AddRange(new X509Certificate2Collection(new[] { expired, other }));
+            store.Close();
+            string dir = InstallerFolder(ShippedCfg);
+
+            string output = TestSupport.RunExe(Path.Combine(dir, Exe), dir);
+
+            store = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadWrite);
+            var expiredLeft = store.Certificates.Find(X509FindType.FindByThumbprint, expired.Thumbprint, false);
+            var otherLeft = store.Certificates.Find(X509FindType.FindByThumbprint, other.Thumbprint, false);
+            store.Remove(other);
+            store.Close();
+            Assert.Empty(expiredLeft);
+            Assert.NotEmpty(otherLeft);
+            Assert.Contains("après add ServerCertificate", output);
+        }
+
+        [Fact]
+        public void ACfgTheUserMayReadButNotWriteIsLoaded()
+        {
+            string dir = InstallerFolder(ShippedCfg);
+
+            string output = TestSupport.RunExe(Path.Combine(dir, Exe), dir, "nobody");
+
+            Assert.DoesNotContain("Erreur dans le fichier de configuration", output);
+            Assert.Contains("theFile = ", output);
         }
 
         [Fact]
@@ -87,12 +124,12 @@ namespace Backend.Tests
         [Fact]
         public void WrongClientPasswordStillInstallsTheServerCertificateAndReportsTheError()
         {
-            CountInRoot(ServerSubject, true);
+            Count(StoreName.Root, ServerSubject, true);
             string dir = InstallerFolder(ShippedCfg.Replace("<CLIENT_CERTIFICATE_PASSWORD>changeit<", "<CLIENT_CERTIFICATE_PASSWORD>wrong<"));
 
             string output = TestSupport.RunExe(Path.Combine(dir, Exe), dir);
 
-            Assert.True(CountInRoot(ServerSubject) > 0, output);
+            Assert.True(Count(StoreName.Root, ServerSubject) > 0, output);
             Assert.Contains("code = ", output);
             Assert.DoesNotContain("après add ClientCertificate", output);
             Assert.Contains("Fin", output);

@@ -29,6 +29,8 @@ namespace Backend.Tests
         [Fact]
         public void SearchByNissFindsTheRegisteredStudentAndKeepsTheRequestId()
         {
+            // The client certificate is only where the installer puts it, in CurrentUser\My.
+            InstallationCertificatTests.Count(System.Security.Cryptography.X509Certificates.StoreName.Root, "backend-client", true);
             string niss = "87" + TestSupport.NextId();
             string cfNum = SauvegarderEtudiantsTests.Register(SauvegarderEtudiantsTests.Niss(niss))[0].ReponseEnregistrerEtudiant.cfNum;
 

@@ -87,12 +87,12 @@ namespace Backend.Tests
             store.Close();
         }
 
-        /// <summary>Runs "mono exe args" in workDir, with a newline on standard input; returns what it printed.</summary>
-        public static string RunExe(string exe, string workDir, params string[] args)
+        /// <summary>Runs "mono exe" in workDir, as the user given (through runuser) or as this one, with a newline on standard input; returns what it printed.</summary>
+        public static string RunExe(string exe, string workDir, string user = null)
         {
-            var info = new ProcessStartInfo("mono")
+            var info = new ProcessStartInfo(user == null ? "mono" : "runuser")
             {
-                Arguments = "\"" + exe + "\" " + string.Join(" ", Array.ConvertAll(args, a => "\"" + a + "\"")),
+                Arguments = (user == null ? "" : "-u " + user + " -- mono ") + "\"" + exe + "\"",
                 WorkingDirectory = workDir,
                 UseShellExecute = false,
                 RedirectStandardInput = true,
