@@ -99,6 +99,7 @@ namespace Lorrelin.wsDoc1
             catch (Exception e)
             {
                 Console.WriteLine("code = " + e.HResult.ToString() + " description = " + e.Message);
+                throw;
             }
 
         }
@@ -122,6 +123,7 @@ namespace Lorrelin.wsDoc1
             catch (Exception e)
             {
                 Console.WriteLine("code = " + e.HResult.ToString() + " description = " + e.Message);
+                throw;
             }
 
         }
@@ -145,6 +147,7 @@ namespace Lorrelin.wsDoc1
             catch (Exception e)
             {
                 Console.WriteLine("code = " + e.HResult.ToString() + " description = " + e.Message);
+                throw;
             }
 
         }
@@ -224,6 +227,7 @@ namespace Lorrelin.wsDoc1
             catch (Exception e)
             {
                 Console.WriteLine("code = " + e.HResult.ToString() + " description = " + e.Message);
+                throw;
             }
         }
 

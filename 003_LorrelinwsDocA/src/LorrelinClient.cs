@@ -97,8 +97,10 @@ namespace Lorrelin.wsDocA
             }
             catch (Exception ex)
             {
-                // A failed save is only written to the console, and the results are lost.
+                // A failed save is written to the console and rethrown, so the run does not end
+                // as if the results were kept.
                 Console.WriteLine("code = " + ex.HResult.ToString() + " description = " + ex.Message);
+                throw;
             }
         }
         /// <summary>

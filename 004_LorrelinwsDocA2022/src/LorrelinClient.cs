@@ -101,7 +101,7 @@ namespace Lorrelin.wsDocA2022
 
         /// <summary>
         /// Reads each organisation from the service. A failed call is stored in ResponseLire
-        /// instead of stopping the loop. A save failure is only written to the console.
+        /// instead of stopping the loop. A save failure is written to the console and rethrown.
         /// </summary>
         internal void ReadOrganisations(string theRepertoire, string theAnneeScolaire, int theFaseEcole)
         {
@@ -122,6 +122,7 @@ namespace Lorrelin.wsDocA2022
             catch (Exception ex)
             {
                 Console.WriteLine("code = " + ex.HResult.ToString() + " description = " + ex.Message);
+                throw;
             }
         }
         /// <summary>

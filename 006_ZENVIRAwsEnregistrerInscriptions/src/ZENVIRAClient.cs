@@ -680,14 +680,14 @@ namespace ZENVIRA.wsEnregistrerInscriptions
             // Save to file
             try
             {
-                // A failure to write the input file is only logged to the console. The caller is
-                // not told, and a later CreateOrUpdateInscriptions run would read whatever file
-                // was left there before.
+                // A failure to write the input file is logged to the console and rethrown, so the
+                // caller stops before CreateOrUpdateInscriptions reads a stale or missing file.
                 inscriptions.SaveToFile($"{theRepertoire}\\Trsin\\Inscriptions In.xml");
             }
             catch (Exception ere)
             {
                 Console.WriteLine($"code = {ere.HResult} description = {ere.Message}");
+                throw;
             }
         }
 

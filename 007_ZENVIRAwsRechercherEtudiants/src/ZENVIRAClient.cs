@@ -124,13 +124,14 @@ namespace ZENVIRA.wsRechercherEtudiants
 
          try
          {
-            // A save failure is only written to the console, so the caller cannot tell that the
-            // input file was not written.
+            // A save failure is written to the console and rethrown, so the caller stops instead
+            // of reading a stale or missing file.
             logs.SaveToFile(theRepertoire + "\\Trsin\\Etudiants In.xml");
          }
          catch (Exception ex)
          {
             Console.WriteLine("code = " + ex.HResult + " description = " + ex.Message);
+            throw;
          }
       }
 
@@ -208,6 +209,7 @@ namespace ZENVIRA.wsRechercherEtudiants
          catch (Exception ex)
          {
             Console.WriteLine("code = " + ex.HResult + " description = " + ex.Message);
+            throw;
          }
       }
 
@@ -419,6 +421,7 @@ namespace ZENVIRA.wsRechercherEtudiants
          catch (Exception ex)
          {
             Console.WriteLine("code = " + ex.HResult + " description = " + ex.Message);
+            throw;
          }
       }
 

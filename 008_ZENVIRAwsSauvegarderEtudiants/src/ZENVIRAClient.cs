@@ -121,6 +121,7 @@ namespace ZENVIRA.wsSauvegarderEtudiants
 			catch (Exception ex)
 			{
 				Console.WriteLine("code = " + ex.HResult + " description = " + ex.Message);
+				throw;
 			}
 		}
 
@@ -196,6 +197,7 @@ namespace ZENVIRA.wsSauvegarderEtudiants
 			catch (Exception ex)
 			{
 				Console.WriteLine("code = " + ex.HResult + " description = " + ex.Message);
+				throw;
 			}
 		}
 

@@ -61,6 +61,19 @@ namespace Backend.Tests
         }
 
         [Fact]
+        public void AnInputOrResultFileThatCannotBeWrittenStopsTheRun()
+        {
+            foreach (string missing in new[] { "Trsin", "Trsout" })
+            {
+                string dir = TestSupport.WorkDir("<Export>" + Niss("88" + TestSupport.NextId()) + "</Export>", out string input);
+                Directory.Delete(Path.Combine(dir, missing));
+
+                Assert.ThrowsAny<IOException>(() =>
+                    TestSupport.RunMain(typeof(Program), "backend-client", "services-web.etnic.be", "5", "2023-2024", input, dir, "1"));
+            }
+        }
+
+        [Fact]
         public void SexOtherThanMOrFIsSentAsXAndBirthplaceCodeOnlyForBelgians()
         {
             string address = Program.SERVICE_TARGET_ADDRESS;
