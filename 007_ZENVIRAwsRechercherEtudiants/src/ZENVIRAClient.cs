@@ -169,8 +169,7 @@ namespace ZENVIRA.wsRechercherEtudiants
       }
 
       /// <summary>
-      /// Text that cannot be parsed still returns a value, DateTime.MinValue, and not null. Later
-      /// code that checks for null then sends that date as set.
+      /// Text that cannot be parsed gives null, as an absent element does, so no date is sent.
       /// </summary>
       private static DateTime? GetDate(XmlElement xmlElement)
       {
@@ -178,9 +177,8 @@ namespace ZENVIRA.wsRechercherEtudiants
          {
             DateTime result;
 
-            DateTime.TryParse(xmlElement.InnerText, out result);
-
-            return result;
+            if (DateTime.TryParse(xmlElement.InnerText, out result))
+               return result;
          }
 
          return null;

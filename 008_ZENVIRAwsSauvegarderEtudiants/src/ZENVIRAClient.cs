@@ -98,8 +98,7 @@ namespace ZENVIRA.wsSauvegarderEtudiants
 
 				if (node["Action"] != null) leEtudiant.Action = node["Action"].InnerText;
 				if (node["Id_Etud_GIPS"] != null) leEtudiant.Id_Etud_GIPS = node["Id_Etud_GIPS"].InnerText;
-				// An unparsable date yields DateTime.MinValue, not null; null only when the
-				// element is absent.
+				// An absent element or an unparsable date yields null.
 				if (node["fromdate"] != null) leEtudiant.fromDate_Recherche = GetDate(node["fromdate"]);
 				if (node["NISS_GIPS"] != null) leEtudiant.NISS_GIPS = node["NISS_GIPS"].InnerText;
 				if (node["forcernflag"] != null) leEtudiant.forceRnFlag_Recherche = GetBoolean(node["forcernflag"]);
@@ -160,8 +159,8 @@ namespace ZENVIRA.wsSauvegarderEtudiants
 		{
 			if (xmlElement != null)
 			{
-				DateTime.TryParse(xmlElement.InnerText, out var dat);
-				return dat;
+				if (DateTime.TryParse(xmlElement.InnerText, out var dat))
+					return dat;
 			}
 
 			return null;
