@@ -177,13 +177,13 @@ namespace Lorrelin.wsDoc1
                 PopulationDoc1s.Add(PopulationDoc1);
                 if (node["PK_TOrganisationsGIPS"] != null)
                     PopulationDoc1.PK_TOrganisationsGIPS = node["PK_TOrganisationsGIPS"].InnerText;
-                if (id["anneeScolaire"] != null)
+                if (id?["anneeScolaire"] != null)
                     PopulationDoc1.anneeScolaire = id["anneeScolaire"].InnerText;
-                if (id["etabId"] != null)
+                if (id?["etabId"] != null)
                     PopulationDoc1.etabId = GetInt(id["etabId"]);
-                if (id["numAdmFormation"] != null)
+                if (id?["numAdmFormation"] != null)
                     PopulationDoc1.numAdmFormation = GetInt(id["numAdmFormation"]);
-                if (id["numOrganisation"] != null)
+                if (id?["numOrganisation"] != null)
                     PopulationDoc1.numOrganisation = GetInt(id["numOrganisation"]);
 
                 if (node["populationListe"] != null)

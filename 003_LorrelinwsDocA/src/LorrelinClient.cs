@@ -167,19 +167,18 @@ namespace Lorrelin.wsDocA
             List<Organisation> organisations = new List<Organisation>();
             foreach (XmlNode node in doc.GetElementsByTagName("Organisation"))
             {
-                // Every Organisation node must contain an id element; otherwise the id lookups
-                // below throw.
+                // Without an id element, the identity fields keep their defaults.
                 XmlElement id = node["id"];
                 Organisation organisation = new Organisation();
                 organisations.Add(organisation);
                 if (node["Action"] != null) { organisation.action = node["Action"].InnerText; }
                 if (node["ID_TLWSLorrelinOrganisations"] != null) { organisation.ID_TLWSLorrelinOrganisations = GetInt(node["ID_TLWSLorrelinOrganisations"]); }
                 if (node["PK_TOrganisationsGIPS"] != null) { organisation.PK_TOrganisationsGIPS = node["PK_TOrganisationsGIPS"].InnerText; }
-                if (id["anneeScolaire"] != null) { organisation.anneeScolaire = id["anneeScolaire"].InnerText; }
-                if (id["etabId"] != null) { organisation.etabId = GetInt(id["etabId"]); }
-                if (id["implId"] != null) { organisation.implId = GetInt(id["implId"]); }
-                if (id["numAdmFormation"] != null) { organisation.numAdmFormation = GetInt(id["numAdmFormation"]); }
-                if (id["numOrganisation"] != null) { organisation.numOrganisation = GetInt(id["numOrganisation"]); }
+                if (id?["anneeScolaire"] != null) { organisation.anneeScolaire = id["anneeScolaire"].InnerText; }
+                if (id?["etabId"] != null) { organisation.etabId = GetInt(id["etabId"]); }
+                if (id?["implId"] != null) { organisation.implId = GetInt(id["implId"]); }
+                if (id?["numAdmFormation"] != null) { organisation.numAdmFormation = GetInt(id["numAdmFormation"]); }
+                if (id?["numOrganisation"] != null) { organisation.numOrganisation = GetInt(id["numOrganisation"]); }
                 if (node["dateDebutOrganisation"] != null) { organisation.dateDebutOrganisation = GetDate(node["dateDebutOrganisation"]); }
                 if (node["dateFinOrganisation"] != null) { organisation.dateFinOrganisation = GetDate(node["dateFinOrganisation"]); }
                 if (node["organisationPeriodesSupplOuEPT"] != null) { organisation.organisationPeriodesSupplOuEPT = GetBoolean(node["organisationPeriodesSupplOuEPT"]); }

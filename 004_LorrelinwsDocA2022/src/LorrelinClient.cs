@@ -198,8 +198,8 @@ namespace Lorrelin.wsDocA2022
             var asNodeList = xmldoc.GetElementsByTagName("Organisation");
             foreach (XmlNode node in asNodeList)
             {
-                // Identity fields are read from the child "id" element. The other fields are read
-                // directly under Organisation.
+                // Identity fields are read from the child "id" element, and keep their defaults
+                // without one. The other fields are read directly under Organisation.
                 var id = node["id"];
                 var theOrganisation = new Organisation();
                 theList.Add(theOrganisation);
@@ -216,24 +216,24 @@ namespace Lorrelin.wsDocA2022
                     theOrganisation.PK_TOrganisationsGIPS = node["PK_TOrganisationsGIPS"].InnerText;
                 }
 
-                if (id["anneeScolaire"] != null)
+                if (id?["anneeScolaire"] != null)
                 {
                     theOrganisation.anneeScolaire = id["anneeScolaire"].InnerText;
                 }
-                if (id["etabId"] != null)
+                if (id?["etabId"] != null)
                 {
                     theOrganisation.etabId = GetInt(id["etabId"]);
                 }
-                if (id["implId"] != null)
+                if (id?["implId"] != null)
                 {
                     theOrganisation.implId = GetInt(id["implId"]);
                 }
-                if (id["numAdmFormation"] != null)
+                if (id?["numAdmFormation"] != null)
                 {
                     theOrganisation.numAdmFormation = GetInt(id["numAdmFormation"]);
                 }
 
-                if (id["numOrganisation"] != null)
+                if (id?["numOrganisation"] != null)
                 {
                     theOrganisation.numOrganisation = GetInt(id["numOrganisation"]);
                 }

@@ -93,7 +93,7 @@ namespace Backend.Tests
         {
             string dir = TestSupport.WorkDir("<Export><Organisation><id><etabId>12</etabId></id>" +
                 "<dateDebutOrganisation>03/04/2022</dateDebutOrganisation><enPrison>TRUE</enPrison><activiteFormation>1</activiteFormation>" +
-                "</Organisation></Export>", out string input);
+                "</Organisation><Organisation><valorisationAcquis>true</valorisationAcquis></Organisation></Export>", out string input);
 
             Run(dir, input, "1");
 
@@ -107,6 +107,9 @@ namespace Backend.Tests
             Assert.True(loaded.enPrison);
             Assert.False(loaded.activiteFormation);
             Assert.Null(loaded.valorisationAcquis);
+            var withoutId = new List<Organisation>().LoadFromFile(Path.Combine(dir, "Trsin", "Organisations In.xml"))[1];
+            Assert.Equal(0, withoutId.etabId);
+            Assert.True(withoutId.valorisationAcquis);
         }
 
         [Fact]
