@@ -412,24 +412,28 @@ namespace Lorrelin.wsDocA
             request.id.numAdmFormation = organisation.numAdmFormation;
             request.dateDebutOrganisation = organisation.dateDebutOrganisation.Value;
             request.dateFinOrganisation = organisation.dateFinOrganisation.Value;
-            if (organisation.organisationPeriodesSupplOuEPT != null) { request.organisationPeriodesSupplOuEPT = organisation.organisationPeriodesSupplOuEPT.Value; }
+            if (organisation.organisationPeriodesSupplOuEPT != null) { request.organisationPeriodesSupplOuEPT = organisation.organisationPeriodesSupplOuEPT.Value; request.organisationPeriodesSupplOuEPTSpecified = true; }
 
-            if (organisation.valorisationAcquis != null) { request.valorisationAcquis = organisation.valorisationAcquis.Value; }
-            if (organisation.eLearning != null) { request.eLearning = organisation.eLearning.Value; }
-            if (organisation.enPrison != null) { request.enPrison = organisation.enPrison.Value; }
+            if (organisation.valorisationAcquis != null) { request.valorisationAcquis = organisation.valorisationAcquis.Value; request.valorisationAcquisSpecified = true; }
+            if (organisation.eLearning != null) { request.eLearning = organisation.eLearning.Value; request.eLearningSpecified = true; }
+            if (organisation.enPrison != null) { request.enPrison = organisation.enPrison.Value; request.enPrisonSpecified = true; }
+            if (organisation.activiteFormation != null) { request.activiteFormation = organisation.activiteFormation.Value; request.activiteFormationSpecified = true; }
+            if (organisation.conseillerPrevention != null) { request.conseillerPrevention = organisation.conseillerPrevention.Value; request.conseillerPreventionSpecified = true; }
+            if (organisation.partiellementDistance != null) { request.partiellementDistance = organisation.partiellementDistance.Value; request.partiellementDistanceSpecified = true; }
+            request.numOrganisation2AnneesScolaires = organisation.numOrganisation2AnneesScolaires; request.numOrganisation2AnneesScolairesSpecified = true;
             if (organisation.typeInterventionExterieure != null) { request.typeInterventionExterieure = organisation.typeInterventionExterieure; }
-            if (organisation.interventionExtérieure50p != null) { request.interventionExterieure50p = organisation.interventionExtérieure50p.Value; }
+            if (organisation.interventionExtérieure50p != null) { request.interventionExterieure50p = organisation.interventionExtérieure50p.Value; request.interventionExterieure50pSpecified = true; }
             var r = Client.CreerOrganisation(request);
 
             organisation.Response = r;
 
             Console.WriteLine("organisation.Response.success = " + organisation.Response.success.ToString());
-            // Assumes the reply always has at least one error message and a response with a
-            // status; otherwise this throws.
-            Console.WriteLine("organisation.Response.messages..error[0].code = " + organisation.Response.messages.error[0].code);
-            Console.WriteLine("organisation.Response.messages..error[0].description = " + organisation.Response.messages.error[0].description);
-            Console.WriteLine("organisation.Response.organisation.statut.statut = " + organisation.Response.response.organisation.statut.statut);
-            Console.WriteLine("organisation.Response.organisation.statut.dateStatut = " + organisation.Response.response.organisation.statut.dateStatut);
+            // A successful reply has no error message, and a refused one no response: each then
+            // prints empty.
+            Console.WriteLine("organisation.Response.messages..error[0].code = " + organisation.Response.messages?.error?[0].code);
+            Console.WriteLine("organisation.Response.messages..error[0].description = " + organisation.Response.messages?.error?[0].description);
+            Console.WriteLine("organisation.Response.organisation.statut.statut = " + organisation.Response.response?.organisation.statut.statut);
+            Console.WriteLine("organisation.Response.organisation.statut.dateStatut = " + organisation.Response.response?.organisation.statut.dateStatut);
 
             Console.ReadKey();
         }

@@ -62,5 +62,26 @@ namespace Backend.Tests
             Assert.False(deleted[1].ResponseSupprimer.success);
             Assert.Contains("inconnue", deleted[1].ResponseSupprimer.messages.error[0].description);
         }
+
+        [Fact]
+        public void Creer2SendsEveryFlagAndReadsASuccessWithoutMessages()
+        {
+            const string messages = "http://services-web.etnic.be/lorrelin/formation/organisation/messages/v5";
+            using (var capture = new CaptureServer("<CreerOrganisationReponse><success xmlns=\"" + messages + "\">true</success><response xmlns=\"" + messages +
+                "\"><organisation><statut xmlns=\"http://enseignement.cfwb.be/types/formation/organisation/v5\"><statut>CREE</statut></statut></organisation></response></CreerOrganisationReponse>"))
+            {
+                var client = new docA::Lorrelin.wsDocA.LorrelinClient(capture.Address, Program.SERVICE_TARGET_ADDRESS, new docA::Lorrelin.wsDocA.LorrelinUser("login", "password"));
+                var organisation = new Organisation { anneeScolaire = "2023-2024", etabId = 1, dateDebutOrganisation = new System.DateTime(2023, 9, 4),
+                    dateFinOrganisation = new System.DateTime(2024, 6, 30), eLearning = true, enPrison = false, activiteFormation = true,
+                    conseillerPrevention = false, partiellementDistance = true, numOrganisation2AnneesScolaires = 3 };
+
+                client.Creer2(organisation);
+
+                Assert.True(organisation.Response.success);
+                foreach (string sent in new[] { ">true</eLearning>", ">false</enPrison>", ">true</activiteFormation>", ">false</conseillerPrevention>",
+                    ">true</partiellementDistance>", ">3</numOrganisation2AnneesScolaires>" })
+                    Assert.Contains(sent, capture.Requests[0]);
+            }
+        }
     }
 }
