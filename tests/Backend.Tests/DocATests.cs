@@ -64,7 +64,7 @@ namespace Backend.Tests
         }
 
         [Fact]
-        public void Creer2SendsEveryFlagAndReadsASuccessWithoutMessages()
+        public void Creer2SendsEveryFlagWithItsValue()
         {
             const string messages = "http://services-web.etnic.be/lorrelin/formation/organisation/messages/v5";
             using (var capture = new CaptureServer("<CreerOrganisationReponse><success xmlns=\"" + messages + "\">true</success><response xmlns=\"" + messages +
