@@ -11,9 +11,9 @@ namespace Lorrelin.wsDoc1
         /// <summary>
         /// Builds a username/password client; the channel is opened on the first call, not here.
         /// </summary>
-        public LorrelinClient(string sERVICE_PHYSICAL_ADDRESS, string sERVICE_TARGET_ADDRESS, LorrelinUser lorrelinUser)
+        public LorrelinClient(string servicePhysicalAddress, string serviceTargetAddress, LorrelinUser lorrelinUser)
         {
-            Client = GetWSClientWithUserPassword(sERVICE_PHYSICAL_ADDRESS, sERVICE_TARGET_ADDRESS, lorrelinUser);
+            Client = GetWSClientWithUserPassword(servicePhysicalAddress, serviceTargetAddress, lorrelinUser);
            
         }
         /// <summary>
@@ -26,9 +26,9 @@ namespace Lorrelin.wsDoc1
         /// Builds a mutual-certificate client; this constructor opens the channel immediately, so a
         /// missing certificate or unreachable host fails here.
         /// </summary>
-        public LorrelinClient(string sERVICE_PHYSICAL_ADDRESS, string sERVICE_TARGET_ADDRESS, LorrelinCertificat lorrelinCertificat)
+        public LorrelinClient(string servicePhysicalAddress, string serviceTargetAddress, LorrelinCertificat lorrelinCertificat)
         {
-            Client = GetWSClientWithCertificate(lorrelinCertificat.CLIENT_CERTIFICATE_NAME, lorrelinCertificat.SERVER_CERTIFICATE_COMPLETE_NAME, sERVICE_PHYSICAL_ADDRESS, sERVICE_TARGET_ADDRESS);
+            Client = GetWSClientWithCertificate(lorrelinCertificat.CLIENT_CERTIFICATE_NAME, lorrelinCertificat.SERVER_CERTIFICATE_COMPLETE_NAME, servicePhysicalAddress, serviceTargetAddress);
         }
         public FormationDocument1PortTypeClient Client { get; set; }
 
@@ -235,15 +235,15 @@ namespace Lorrelin.wsDoc1
         {
             // Returns null when the element is absent, true only for text equal to "true" ignoring
             // case, otherwise false.
-            bool? swAppPopD1=null;
+            bool? result=null;
             if (xmlElement != null)
             {
-                swAppPopD1 = false;
+                result = false;
                 if (xmlElement?.InnerText.ToLower() == "true")
-                    swAppPopD1 = true;
+                    result = true;
             }
 
-            return swAppPopD1;
+            return result;
         }
 
         /// <summary>
@@ -286,10 +286,6 @@ namespace Lorrelin.wsDoc1
             var address = new System.ServiceModel.EndpointAddress(new Uri(targetAddress), System.ServiceModel.EndpointIdentity.CreateDnsIdentity(new Uri(physicalAddress).Host));
 
             FormationDocument1PortTypeClient client = new FormationDocument1PortTypeClient(cb, address);
-            // client2 is built with the same binding and address but is never configured or
-            // returned.
-            FormationDocument1PortTypeClient client2 = (FormationDocument1PortTypeClient)Activator.CreateInstance(typeof(FormationDocument1PortTypeClient), cb, address);
-
 
             client.ClientCredentials.UserName.UserName = lorrelinUser.Name;
             client.ClientCredentials.UserName.Password = lorrelinUser.Password;
@@ -305,19 +301,18 @@ namespace Lorrelin.wsDoc1
         /// </summary>
         internal void Lire(PopulationDoc1 populationDoc1)
         {
-            LorrelinFormationDocument1Service.LireDocument1RequeteCT eCT = new LorrelinFormationDocument1Service.LireDocument1RequeteCT
+            LorrelinFormationDocument1Service.LireDocument1RequeteCT lireDocument1RequeteCT = new LorrelinFormationDocument1Service.LireDocument1RequeteCT
             {
                 id = new LorrelinFormationDocument1Service.OrganisationReqIdCT()
             };
-            eCT.id.anneeScolaire = populationDoc1.anneeScolaire;
-            eCT.id.etabId = populationDoc1.etabId;
-            eCT.id.numAdmFormation = populationDoc1.numAdmFormation;
-            eCT.id.numOrganisation = populationDoc1.numOrganisation;
+            lireDocument1RequeteCT.id.anneeScolaire = populationDoc1.anneeScolaire;
+            lireDocument1RequeteCT.id.etabId = populationDoc1.etabId;
+            lireDocument1RequeteCT.id.numAdmFormation = populationDoc1.numAdmFormation;
+            lireDocument1RequeteCT.id.numOrganisation = populationDoc1.numOrganisation;
 
             try
             {
-                Document1ReponseCT document1ReponseCT = Client.LireDocument1(eCT);
-                populationDoc1.ResponseLire = document1ReponseCT;
+                populationDoc1.ResponseLire = Client.LireDocument1(lireDocument1RequeteCT);
             }
             catch (Exception e)
             {
@@ -381,32 +376,32 @@ namespace Lorrelin.wsDoc1
         /// </summary>
         internal Document1ReponseCT Modifier(string anneeScolaire, int etabId, int numAdmFormation, int numOrganisation, List<Population> PopListe)
         {
-            LorrelinFormationDocument1Service.ModifierDocument1RequeteCT lectureA = new ModifierDocument1RequeteCT
+            LorrelinFormationDocument1Service.ModifierDocument1RequeteCT modifierDocument1RequeteCT = new ModifierDocument1RequeteCT
             {
                 id = new LorrelinFormationDocument1Service.OrganisationReqIdCT()
             };
-            lectureA.id.anneeScolaire = anneeScolaire;
-            lectureA.id.etabId = etabId;
-            lectureA.id.numAdmFormation = numAdmFormation;
-            lectureA.id.numOrganisation = numOrganisation;
+            modifierDocument1RequeteCT.id.anneeScolaire = anneeScolaire;
+            modifierDocument1RequeteCT.id.etabId = etabId;
+            modifierDocument1RequeteCT.id.numAdmFormation = numAdmFormation;
+            modifierDocument1RequeteCT.id.numOrganisation = numOrganisation;
 
-            lectureA.populationListe = new PopDocument1AnneeEtudeLineSaveCT[PopListe.Count];
+            modifierDocument1RequeteCT.populationListe = new PopDocument1AnneeEtudeLineSaveCT[PopListe.Count];
             for (int i = 0; i < PopListe.Count; i++)
             {
-                lectureA.populationListe[i] = new PopDocument1AnneeEtudeLineSaveCT();
-                lectureA.populationListe[i].coAnnEtude = PopListe[i].coAnnEtude;
-                lectureA.populationListe[i].nbEleveA = PopListe[i].nbEleveA;
-                lectureA.populationListe[i].nbEleveEhr = PopListe[i].nbEleveEhr;
-                lectureA.populationListe[i].nbEleveB = PopListe[i].nbEleveB;
-                lectureA.populationListe[i].nbEleveDem = PopListe[i].nbEleveDem;
-                lectureA.populationListe[i].nbEleveMin = PopListe[i].nbEleveMin;
-                lectureA.populationListe[i].nbEleveExm = PopListe[i].nbEleveExm;
-                lectureA.populationListe[i].nbElevePl = PopListe[i].nbElevePl;
-                lectureA.populationListe[i].nbEleveTotHom = PopListe[i].nbEleveTotHom;
-                lectureA.populationListe[i].nbEleveTotFem = PopListe[i].nbEleveTotFem;
+                modifierDocument1RequeteCT.populationListe[i] = new PopDocument1AnneeEtudeLineSaveCT();
+                modifierDocument1RequeteCT.populationListe[i].coAnnEtude = PopListe[i].coAnnEtude;
+                modifierDocument1RequeteCT.populationListe[i].nbEleveA = PopListe[i].nbEleveA;
+                modifierDocument1RequeteCT.populationListe[i].nbEleveEhr = PopListe[i].nbEleveEhr;
+                modifierDocument1RequeteCT.populationListe[i].nbEleveB = PopListe[i].nbEleveB;
+                modifierDocument1RequeteCT.populationListe[i].nbEleveDem = PopListe[i].nbEleveDem;
+                modifierDocument1RequeteCT.populationListe[i].nbEleveMin = PopListe[i].nbEleveMin;
+                modifierDocument1RequeteCT.populationListe[i].nbEleveExm = PopListe[i].nbEleveExm;
+                modifierDocument1RequeteCT.populationListe[i].nbElevePl = PopListe[i].nbElevePl;
+                modifierDocument1RequeteCT.populationListe[i].nbEleveTotHom = PopListe[i].nbEleveTotHom;
+                modifierDocument1RequeteCT.populationListe[i].nbEleveTotFem = PopListe[i].nbEleveTotFem;
             };
 
-            return Client.ModifierDocument1(lectureA);
+            return Client.ModifierDocument1(modifierDocument1RequeteCT);
         }
         internal void Approuver(PopulationDoc1 populationDoc1)
         {

@@ -39,8 +39,8 @@ namespace Lorrelin.wsDoc1
             string theWorkingDirectory;
             int theFaseEcole;
             string theAnneeScolaire;
-            string username1;
-            string password1;
+            string username;
+            string password;
             string theFileName;
             TheAction? action = null;
             int taction;
@@ -54,8 +54,8 @@ namespace Lorrelin.wsDoc1
 
             if (args.Length == 7)
             {
-                username1 = args[0];
-                password1 = args[1];
+                username = args[0];
+                password = args[1];
                 // Throws FormatException and ends the program if the FASE argument is not an
                 // integer.
                 theFaseEcole = int.Parse(args[2]);
@@ -66,7 +66,7 @@ namespace Lorrelin.wsDoc1
                 {
                     action = (TheAction)taction;
                 }
-                lorrelinUser = new LorrelinUser(username1, password1);
+                lorrelinUser = new LorrelinUser(username, password);
                 lorrelin = new LorrelinClient(SERVICE_PHYSICAL_ADDRESS, SERVICE_TARGET_ADDRESS, lorrelinUser);
                 if (action != null)
                     switch (action)
