@@ -17,17 +17,17 @@ namespace Lorrelin.wsDocA
     /// </summary>
     public class LorrelinClient
     {
-        public LorrelinClient(string sERVICE_PHYSICAL_ADDRESS, string sERVICE_TARGET_ADDRESS, LorrelinUser lorrelinUser)
+        public LorrelinClient(string servicePhysicalAddress, string serviceTargetAddress, LorrelinUser lorrelinUser)
         {
             // The user-name client is returned unopened; WCF opens it on the first call.
-            Client = GetWSClientWithUserPassword(sERVICE_PHYSICAL_ADDRESS, sERVICE_TARGET_ADDRESS, lorrelinUser);
+            Client = GetWSClientWithUserPassword(servicePhysicalAddress, serviceTargetAddress, lorrelinUser);
         }
 
-        public LorrelinClient(string sERVICE_PHYSICAL_ADDRESS, string sERVICE_TARGET_ADDRESS, LorrelinCertificat lorrelinCertificat)
+        public LorrelinClient(string servicePhysicalAddress, string serviceTargetAddress, LorrelinCertificat lorrelinCertificat)
         {
             // The certificate client is opened inside the factory, so a missing certificate or a
             // failed handshake throws here, in the constructor.
-            Client = GetWSClientWithCertificate(lorrelinCertificat.CLIENT_CERTIFICATE_NAME, lorrelinCertificat.SERVER_CERTIFICATE_COMPLETE_NAME, sERVICE_PHYSICAL_ADDRESS, sERVICE_TARGET_ADDRESS);
+            Client = GetWSClientWithCertificate(lorrelinCertificat.CLIENT_CERTIFICATE_NAME, lorrelinCertificat.SERVER_CERTIFICATE_COMPLETE_NAME, servicePhysicalAddress, serviceTargetAddress);
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace Lorrelin.wsDocA
            if (xmlElement != null)
             {
                 result = false;
-                if ((xmlElement != null ? xmlElement.InnerText : null).ToLower() == "true")
+                if (xmlElement.InnerText.ToLower() == "true")
                 {
                     result = true;
                 }
@@ -220,7 +220,7 @@ namespace Lorrelin.wsDocA
         /// </summary>
         private static int GetInt(XmlElement xmlElement)
         {
-            int.TryParse(xmlElement != null ? xmlElement.InnerText : null, out int result);
+            int.TryParse(xmlElement?.InnerText, out int result);
             return result;
         }
         /// <summary>
@@ -272,8 +272,7 @@ namespace Lorrelin.wsDocA
             request.id.numOrganisation = organisation.numOrganisation;
             try
             {
-                var r = Client.LireOrganisation(request);
-                organisation.ResponseLire = r;
+                organisation.ResponseLire = Client.LireOrganisation(request);
             }
             catch (Exception ex)
             {
@@ -308,8 +307,7 @@ namespace Lorrelin.wsDocA
             request.id.numOrganisation = organisation.numOrganisation;
             try
             {
-                var r = Client.SupprimerOrganisation(request);
-                organisation.ResponseSupprimer = r;
+                organisation.ResponseSupprimer = Client.SupprimerOrganisation(request);
             }
             catch (Exception ex)
             {
@@ -423,9 +421,7 @@ namespace Lorrelin.wsDocA
             request.numOrganisation2AnneesScolaires = organisation.numOrganisation2AnneesScolaires; request.numOrganisation2AnneesScolairesSpecified = true;
             if (organisation.typeInterventionExterieure != null) { request.typeInterventionExterieure = organisation.typeInterventionExterieure; }
             if (organisation.interventionExtérieure50p != null) { request.interventionExterieure50p = organisation.interventionExtérieure50p.Value; request.interventionExterieure50pSpecified = true; }
-            var r = Client.CreerOrganisation(request);
-
-            organisation.Response = r;
+            organisation.Response = Client.CreerOrganisation(request);
 
             Console.WriteLine("organisation.Response.success = " + organisation.Response.success.ToString());
             // A successful reply has no error message, and a refused one no response: each then
@@ -467,8 +463,7 @@ namespace Lorrelin.wsDocA
 
             if (typeInterventionExterieure != null) { request.typeInterventionExterieure = typeInterventionExterieure; }
             if (interventionExtérieure50p != null) { request.interventionExterieure50p = interventionExtérieure50p.Value; request.interventionExterieure50pSpecified = true; }
-            var r = Client.ModifierOrganisation(request);
-            return r;
+            return Client.ModifierOrganisation(request);
         }
 
         /// <summary>
@@ -498,8 +493,7 @@ namespace Lorrelin.wsDocA
             request.numOrganisation2AnneesScolairesSpecified = true;
             if (typeInterventionExterieure != null) { request.typeInterventionExterieure = typeInterventionExterieure; }
             if (interventionExtérieure50p != null) { request.interventionExterieure50p = interventionExtérieure50p.Value; request.interventionExterieure50pSpecified = true; }
-            var r = Client.CreerOrganisation(request);
-            return r;
+            return Client.CreerOrganisation(request);
         }
     }
 }
