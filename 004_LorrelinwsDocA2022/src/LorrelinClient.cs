@@ -17,14 +17,14 @@ namespace Lorrelin.wsDocA2022
     /// </summary>
     public class LorrelinClient
     {
-        public LorrelinClient(string sERVICE_PHYSICAL_ADDRESS, string sERVICE_TARGET_ADDRESS, LorrelinUser lorrelinUser)
+        public LorrelinClient(string servicePhysicalAddress, string serviceTargetAddress, LorrelinUser lorrelinUser)
         {
-            Client = GetWSClientWithUserPassword(sERVICE_PHYSICAL_ADDRESS, sERVICE_TARGET_ADDRESS, lorrelinUser);
+            Client = GetWSClientWithUserPassword(servicePhysicalAddress, serviceTargetAddress, lorrelinUser);
         }
 
-        public LorrelinClient(string sERVICE_PHYSICAL_ADDRESS, string sERVICE_TARGET_ADDRESS, LorrelinCertificat lorrelinCertificat)
+        public LorrelinClient(string servicePhysicalAddress, string serviceTargetAddress, LorrelinCertificat lorrelinCertificat)
         {
-            Client = GetWSClientWithCertificate(lorrelinCertificat.CLIENT_CERTIFICATE_NAME, lorrelinCertificat.SERVER_CERTIFICATE_COMPLETE_NAME, sERVICE_PHYSICAL_ADDRESS, sERVICE_TARGET_ADDRESS);
+            Client = GetWSClientWithCertificate(lorrelinCertificat.CLIENT_CERTIFICATE_NAME, lorrelinCertificat.SERVER_CERTIFICATE_COMPLETE_NAME, servicePhysicalAddress, serviceTargetAddress);
         }
 
         public FormationOrganisationSyncPortTypeClient Client { get; set; }
@@ -45,34 +45,34 @@ namespace Lorrelin.wsDocA2022
 
 
             // Create custom BindingElement and EndpointAddress.
-            var srvcUri = new Uri(targetAddress);
+            var targetUri = new Uri(targetAddress);
             // The physical address is where messages are sent. The target address is the logical
             // WS-Addressing destination, and the DNS identity checked for the service is the
             // physical host.
-            var ecsrUri = new Uri(physicalAddress);
+            var physicalUri = new Uri(physicalAddress);
 
-            var b = new CustomBinding();
+            var binding = new CustomBinding();
 
-            b.Elements.Add(new TextMessageEncodingBindingElement(MessageVersion.Soap11WSAddressing10, Encoding.UTF8));
+            binding.Elements.Add(new TextMessageEncodingBindingElement(MessageVersion.Soap11WSAddressing10, Encoding.UTF8));
             // Mutual certificate security: the client signs with its certificate and expects the
             // service's certificate.
-            var tbe = SecurityBindingElement.CreateMutualCertificateDuplexBindingElement();
+            var security = SecurityBindingElement.CreateMutualCertificateDuplexBindingElement();
 
-            tbe.AllowSerializedSigningTokenOnReply = true;
+            security.AllowSerializedSigningTokenOnReply = true;
             // Lets the client accept replies that carry no security header.
-            tbe.EnableUnsecuredResponse = true;
+            security.EnableUnsecuredResponse = true;
 
-            b.Elements.Add(tbe);
+            binding.Elements.Add(security);
 
-            b.Elements.Add(new HttpsTransportBindingElement());
+            binding.Elements.Add(new HttpsTransportBindingElement());
 
-            var endpoint = new EndpointAddress(srvcUri, EndpointIdentity.CreateDnsIdentity(ecsrUri.Host));
+            var endpoint = new EndpointAddress(targetUri, EndpointIdentity.CreateDnsIdentity(physicalUri.Host));
             // Create service channel.
-            var sc = new FormationOrganisationSyncPortTypeClient(b, endpoint);
+            var client = new FormationOrganisationSyncPortTypeClient(binding, endpoint);
 
             // Set Client Certificate.
 
-            sc.ClientCredentials.ClientCertificate.SetCertificate(
+            client.ClientCredentials.ClientCertificate.SetCertificate(
                 StoreLocation.LocalMachine,
                 StoreName.Root,
                 X509FindType.FindBySubjectName,
@@ -80,20 +80,20 @@ namespace Lorrelin.wsDocA2022
 
             // Set Service Certificate
 
-            sc.ClientCredentials.ServiceCertificate.SetDefaultCertificate(subjectServer, StoreLocation.LocalMachine, StoreName.Root);
+            client.ClientCredentials.ServiceCertificate.SetDefaultCertificate(subjectServer, StoreLocation.LocalMachine, StoreName.Root);
 
             // Level of Protection
 
-            sc.Endpoint.Contract.ProtectionLevel = System.Net.Security.ProtectionLevel.Sign;
+            client.Endpoint.Contract.ProtectionLevel = System.Net.Security.ProtectionLevel.Sign;
 
             // ClientVia sends traffic to the physical address while the message still carries the
             // target address.
-            sc.Endpoint.EndpointBehaviors.Add(new ClientViaBehavior(ecsrUri));
+            client.Endpoint.EndpointBehaviors.Add(new ClientViaBehavior(physicalUri));
 
             // Opens the channel here, so a missing certificate or a bad endpoint fails at
             // construction rather than on the first call.
-            sc.Open();
-            return sc;
+            client.Open();
+            return client;
         }
 
 
@@ -348,26 +348,26 @@ namespace Lorrelin.wsDocA2022
 
 
             // Create custom BindingElement and EndpointAddress.
-            var srvcUri = new Uri(targetAddress);
-            var ecsrUri = new Uri(physicalAddress);
+            var targetUri = new Uri(targetAddress);
+            var physicalUri = new Uri(physicalAddress);
 
-            var b = new CustomBinding();
+            var binding = new CustomBinding();
 
-            b.Elements.Add(new TextMessageEncodingBindingElement(MessageVersion.Soap11WSAddressing10, Encoding.UTF8));
-            var tbe = SecurityBindingElement.CreateUserNameOverTransportBindingElement();
+            binding.Elements.Add(new TextMessageEncodingBindingElement(MessageVersion.Soap11WSAddressing10, Encoding.UTF8));
+            var security = SecurityBindingElement.CreateUserNameOverTransportBindingElement();
 
-            tbe.EnableUnsecuredResponse = true;
+            security.EnableUnsecuredResponse = true;
 
-            b.Elements.Add(tbe);
+            binding.Elements.Add(security);
 
-            b.Elements.Add(new HttpsTransportBindingElement());
-            var endpoint = new EndpointAddress(srvcUri, EndpointIdentity.CreateDnsIdentity(ecsrUri.Host));
+            binding.Elements.Add(new HttpsTransportBindingElement());
+            var endpoint = new EndpointAddress(targetUri, EndpointIdentity.CreateDnsIdentity(physicalUri.Host));
 
             // Create service channel.
-            return new FormationOrganisationSyncPortTypeClient(b, endpoint)
+            return new FormationOrganisationSyncPortTypeClient(binding, endpoint)
             {
                 ClientCredentials = { UserName = { UserName = lorrelinUser.Name, Password = lorrelinUser.Password}},
-                Endpoint = { EndpointBehaviors = { new ClientViaBehavior(ecsrUri) } },
+                Endpoint = { EndpointBehaviors = { new ClientViaBehavior(physicalUri) } },
             };
         }
 
@@ -386,9 +386,7 @@ namespace Lorrelin.wsDocA2022
 
             try
             {
-                var response = Client.LireOrganisation(request);
-
-                organisation.ResponseLire = response;
+                organisation.ResponseLire = Client.LireOrganisation(request);
             }
             catch (Exception ex)
             {
@@ -396,7 +394,6 @@ namespace Lorrelin.wsDocA2022
                 // HResult and message, so it is saved alongside the results.
                 organisation.ResponseLire = new LireOrganisationReponseCT() { success = false, messages = new messages() { error = new MessageType[] { new MessageType() { code = ex.HResult.ToString(), description = ex.Message } } } };
             }
-            return;
         }
         #endregion
         #region SupprimerOrganisation
@@ -415,15 +412,12 @@ namespace Lorrelin.wsDocA2022
 
             try
             {
-                var response = Client.SupprimerOrganisation(request);
-
-                organisation.ResponseSupprimer = response;
+                organisation.ResponseSupprimer = Client.SupprimerOrganisation(request);
             }
             catch (Exception ex)
             {
                 organisation.ResponseSupprimer = new SupprimerOrganisationReponseCT() { success = false, messages = new messages() { error = new MessageType[] { new MessageType() { code = ex.HResult.ToString(), description = ex.Message } } } };
             }
-            return;
         }
         #endregion
 
@@ -503,9 +497,7 @@ namespace Lorrelin.wsDocA2022
 
             try
             {
-                var response = Client.CreerOrganisation(request);
-
-                organisation.Response = response;
+                organisation.Response = Client.CreerOrganisation(request);
                 organisation.DateResponse = DateTime.Now;
 
             }
@@ -516,7 +508,6 @@ namespace Lorrelin.wsDocA2022
                 // the caller.
                 throw;
             }
-            return;
         }
         #endregion
 
@@ -592,9 +583,7 @@ namespace Lorrelin.wsDocA2022
 
             try
             {
-                var response = Client.ModifierOrganisation(request);
-
-                organisation.ResponseModifier = response;
+                organisation.ResponseModifier = Client.ModifierOrganisation(request);
                 organisation.DateResponse = DateTime.Now;
 
             }
@@ -605,7 +594,6 @@ namespace Lorrelin.wsDocA2022
                 organisation.ResponseModifier = new ModifierOrganisationReponseCT() { success = false, messages = new messages() { error = new MessageType[] { new MessageType() { code = ex.HResult.ToString(), description = ex.Message } } } };
                 throw;
             }
-            return;
         }
         #endregion
     }

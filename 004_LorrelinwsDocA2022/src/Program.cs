@@ -31,12 +31,12 @@ namespace Lorrelin.wsDocA2022
             TheAction? theAction = null;
 
 
-            // Read only the standard SSL/TLS protocol (not SSLv3 or TLS1.0):
             System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo("fr-BE");
             // The culture governs date parsing in LoadXml, so input dates are read in fr-BE
             // day/month order.
             System.Threading.Thread.CurrentThread.CurrentCulture = ci;
             System.Threading.Thread.CurrentThread.CurrentUICulture = ci;
+            // Read only the standard SSL/TLS protocol (not SSLv3 or TLS1.0):
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
             // Argument order: password, login, school phase, school year, request file, working
