@@ -18,7 +18,7 @@ namespace ZENVIRA.InstallationCertificat
     abstract class AXMLParser
     {
         // Instanciation des variables de classe
-        protected NumberFormatInfo nfi1 = CultureInfo.InvariantCulture.NumberFormat;
+        protected NumberFormatInfo numberFormat = CultureInfo.InvariantCulture.NumberFormat;
         protected string nom = "";
         protected string path = "";
         protected string ext = "";
@@ -51,7 +51,7 @@ namespace ZENVIRA.InstallationCertificat
         /// Returns false when the root element is missing or has no children, and nodes then stays
         /// unset; parse() needs nodes, so callers must check the result first.
         /// </summary>
-        public Boolean LoadXml(string workSpace = "C:\\local\\")
+        public Boolean LoadXml(string workSpace = CONSTANTES.DEFAULT_PATH)
         {
 
             // Checked before the try block, so this message reaches the caller unchanged instead
@@ -80,7 +80,7 @@ namespace ZENVIRA.InstallationCertificat
                 // The pattern needs doubled backslashes to match the single ones in C:\local\.
                 // workSpace is a replacement string, so any "$" in it would be read as a group
                 // reference.
-                xmlData = Regex.Replace(xmlData, @"C:\\local\\", workSpace, RegexOptions.IgnoreCase);
+                xmlData = Regex.Replace(xmlData, CONSTANTES.PATH, workSpace, RegexOptions.IgnoreCase);
 
 
                 this.doc.LoadXml(xmlData);
@@ -143,10 +143,10 @@ namespace ZENVIRA.InstallationCertificat
             watchForUpdateTimeout.Restart();
             System.IO.FileInfo file = new System.IO.FileInfo(filename);
             if (File.Exists(filename))
-                while (IsFileinUse(file) && watchForUpdateTimeout.ElapsedMilliseconds < 10000) ;
-            // The timeout is only raised when more than 10000 ms have passed, so the loop must
+                while (IsFileinUse(file) && watchForUpdateTimeout.ElapsedMilliseconds < CONSTANTES.TIMEOUT) ;
+            // The timeout is only raised when more than TIMEOUT ms have passed, so the loop must
             // stop on the same limit as this check.
-            if (watchForUpdateTimeout.ElapsedMilliseconds > 10000)
+            if (watchForUpdateTimeout.ElapsedMilliseconds > CONSTANTES.TIMEOUT)
             {
                 throw new Exception("fichier" + this.nom + "." + this.ext + " en cours d'utilisation par un autre programme.\r\n Veuillez le fermer");
             }

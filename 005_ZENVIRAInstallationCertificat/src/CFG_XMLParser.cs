@@ -29,19 +29,19 @@ namespace ZENVIRA.InstallationCertificat
             {
                 switch (item.Name)
                 {
-                    case "CLIENT_CERTIFICATE_NAME":
+                    case CONSTANTES.CLIENT_CERTIFICATE_NAME:
                         CLIENT_CERTIFICATE_NAME = item.InnerText.Trim();
                         break;
-                    case "CLIENT_CERTIFICATE_NAME_EXT":
+                    case CONSTANTES.CLIENT_CERTIFICATE_NAME_EXT:
                         CLIENT_CERTIFICATE_NAME_EXT = item.InnerText.Trim();
                         break;
-                    case "CLIENT_CERTIFICATE_PASSWORD":
+                    case CONSTANTES.CLIENT_CERTIFICATE_PASSWORD:
                         CLIENT_CERTIFICATE_PASSWORD = item.InnerText.Trim();
                         break;
-                    case "SERVER_CERTIFICATE_NAME":
+                    case CONSTANTES.SERVER_CERTIFICATE_NAME:
                         SERVER_CERTIFICATE_NAME = item.InnerText.Trim();
                         break;
-                    case "SERVER_CERTIFICATE_NAME_EXT":
+                    case CONSTANTES.SERVER_CERTIFICATE_NAME_EXT:
                         SERVER_CERTIFICATE_NAME_EXT = item.InnerText.Trim();
                         break;
                 }

@@ -1,7 +1,7 @@
 namespace ZENVIRA.InstallationCertificat
 {
     /// <summary>
-    /// Setting names and paths that mirror the literals used in the parsers.
+    /// Setting names, paths and the file wait timeout used by the parsers.
     /// </summary>
     public static class CONSTANTES
     {
@@ -14,8 +14,8 @@ namespace ZENVIRA.InstallationCertificat
         public const string SERVER_CERTIFICATE_NAME = "SERVER_CERTIFICATE_NAME";
         public const string SERVER_CERTIFICATE_NAME_EXT = "SERVER_CERTIFICATE_NAME_EXT";
         /// <summary>
-        /// Verbatim string, so it holds doubled backslashes, unlike DEFAULT_PATH; it reads like the
-        /// regex pattern in LoadXml.
+        /// Verbatim string, so it holds doubled backslashes, unlike DEFAULT_PATH: it is the regex
+        /// pattern that LoadXml replaces with the workspace.
         /// </summary>
         public const string PATH = @"C:\\local\\";
 

@@ -40,12 +40,12 @@ namespace ZENVIRA.InstallationCertificat
                 Console.WriteLine("theFile = " + theFile);
                 // This is loaded even when SERVER_CERTIFICATE_NAME is empty, so a missing name
                 // fails here on the path "workSpace." before the empty check below is reached.
-                X509Certificate2 certificate = new X509Certificate2(X509Certificate.CreateFromCertFile(theFile));
-                string serverCertificateSimpleName = certificate.GetNameInfo(X509NameType.SimpleName, false);
+                X509Certificate2 serverCertificate = new X509Certificate2(X509Certificate.CreateFromCertFile(theFile));
+                string serverCertificateSimpleName = serverCertificate.GetNameInfo(X509NameType.SimpleName, false);
 
                 Console.WriteLine("{0}[Subject] Simple Name: {1}{0}", Environment.NewLine, serverCertificateSimpleName);
 
-                using (StreamWriter writer = new StreamWriter(Path.Combine((workSpace),"CertificatSIEL.txt"), true))
+                using (StreamWriter writer = new StreamWriter(Path.Combine(workSpace,"CertificatSIEL.txt"), true))
                 {
                     writer.WriteLine("Executé le : " + DateTime.Now);
                     writer.WriteLine("[Subject] Simple Name server : " + serverCertificateSimpleName);
@@ -62,7 +62,7 @@ namespace ZENVIRA.InstallationCertificat
                 {
                     // The exact subject, valid or not: expired old copies are removed, and
                     // certificates whose subject only contains the name are kept.
-                    X509Certificate2Collection foundCertificatesServer = storeServer.Certificates.Find(X509FindType.FindBySubjectDistinguishedName, certificate.Subject, false);
+                    X509Certificate2Collection foundCertificatesServer = storeServer.Certificates.Find(X509FindType.FindBySubjectDistinguishedName, serverCertificate.Subject, false);
                     result_delete = true;
                     Console.WriteLine("nombre de certificats " + serverCertificateName + " (" + serverCertificateSimpleName + ") : " + foundCertificatesServer.Count);
                     foreach (X509Certificate2 item in foundCertificatesServer)
@@ -84,7 +84,7 @@ namespace ZENVIRA.InstallationCertificat
                     // duplicates from building up beside a copy that could not be removed.
                     if (result_delete)
                     {    // Add the certificate to a store. 
-                        storeServer.Add(certificate);
+                        storeServer.Add(serverCertificate);
                         Console.WriteLine("après add " + serverCertificateName + " (" + serverCertificateSimpleName + ")");
                     }
                     storeServer.Close();
@@ -97,12 +97,12 @@ namespace ZENVIRA.InstallationCertificat
                 Console.WriteLine("\r\ntheFile = " + theFile);
                 // PersistKeySet keeps the private key after the process ends. A wrong password
                 // throws here and the rest of the client step is skipped.
-                X509Certificate2 certificate2 = new X509Certificate2(theFile, clientCertificatePassword, X509KeyStorageFlags.PersistKeySet);
-                clientCertificateSimpleName = certificate2.GetNameInfo(X509NameType.SimpleName, false);
+                X509Certificate2 clientCertificate = new X509Certificate2(theFile, clientCertificatePassword, X509KeyStorageFlags.PersistKeySet);
+                clientCertificateSimpleName = clientCertificate.GetNameInfo(X509NameType.SimpleName, false);
 
                 Console.WriteLine("{0}[Subject] Simple Name: {1}{0}", Environment.NewLine, clientCertificateSimpleName);
 
-                using (StreamWriter writer = new StreamWriter(Path.Combine((workSpace), "CertificatSIEL.txt"), true))
+                using (StreamWriter writer = new StreamWriter(Path.Combine(workSpace, "CertificatSIEL.txt"), true))
                 {
                     writer.WriteLine("[Subject] Simple Name client : " + clientCertificateSimpleName);
                 }
@@ -114,7 +114,7 @@ namespace ZENVIRA.InstallationCertificat
 
                 if (!String.IsNullOrEmpty(clientCertificateName))
                 {
-                    X509Certificate2Collection foundCertificatesClient = storeClient.Certificates.Find(X509FindType.FindBySubjectDistinguishedName, certificate2.Subject, false);
+                    X509Certificate2Collection foundCertificatesClient = storeClient.Certificates.Find(X509FindType.FindBySubjectDistinguishedName, clientCertificate.Subject, false);
                     result_delete = true;
                     Console.WriteLine("nombre de certificats " + clientCertificateName + " (" + clientCertificateSimpleName + ") : " + foundCertificatesClient.Count);
                     foreach (X509Certificate2 item in foundCertificatesClient)
@@ -136,7 +136,7 @@ namespace ZENVIRA.InstallationCertificat
                     { 
                         try
                         {    // Add the certificate to a store. 
-                            storeClient.Add(certificate2);
+                            storeClient.Add(clientCertificate);
                             Console.WriteLine("après add " + clientCertificateName + " (" + clientCertificateSimpleName + ")");
                         }
                         catch (System.Security.Cryptography.CryptographicException e)
