@@ -14,9 +14,9 @@ namespace ZENVIRA.wsEnregistrerInscriptions
         /// Building the client opens the channel immediately. A bad address or a missing
         /// certificate therefore fails in the constructor.
         /// </summary>
-        public ZENVIRAClient(string sERVICE_TARGET_ADDRESS, ZENVIRACertificat zenviraCertificat)
+        public ZENVIRAClient(string serviceTargetAddress, ZENVIRACertificat zenviraCertificat)
         {
-            this.ClientZENVIRAEnregistrerInscriptions = GetWSClientZENVIRAEnregistrerInscriptionsWithCertificate(zenviraCertificat.CLIENT_CERTIFICATE_NAME, zenviraCertificat.SERVER_CERTIFICATE_COMPLETE_NAME, sERVICE_TARGET_ADDRESS);
+            this.ClientZENVIRAEnregistrerInscriptions = GetWSClientZENVIRAEnregistrerInscriptionsWithCertificate(zenviraCertificat.CLIENT_CERTIFICATE_NAME, zenviraCertificat.SERVER_CERTIFICATE_COMPLETE_NAME, serviceTargetAddress);
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace ZENVIRA.wsEnregistrerInscriptions
                 rqt.inscriptionInputData.inscription.specificite.droitInscription.exempte.indicateurExempteDroitInscription = (IndicateurType)inscription.indicateurExempteDroitInscription;
                 // The exemption reason is sent only when the exemption indicator is O. An N
                 // indicator with a stored reason drops the reason from the request.
-                if ((IndicateurType)inscription.indicateurExempteDroitInscription == IndicateurType.O)
+                if (inscription.indicateurExempteDroitInscription == IndicateurType.O)
                 {
                     if (inscription.motifExemptionDroitInscription != null)
                     {
@@ -231,7 +231,7 @@ namespace ZENVIRA.wsEnregistrerInscriptions
             {
                 rqt.inscriptionInputData.inscription.specificite.droitInscriptionSpecifique.exempte = new ExempteDroitInscriptionSpecType();
                 rqt.inscriptionInputData.inscription.specificite.droitInscriptionSpecifique.exempte.indicateurExempteDroitInscriptionSpec = (IndicateurType)inscription.indicateurExempteDroitInscriptionSpec;
-                if ((IndicateurType)inscription.indicateurExempteDroitInscriptionSpec == IndicateurType.O)
+                if (inscription.indicateurExempteDroitInscriptionSpec == IndicateurType.O)
                 {
                     if (inscription.motifExemptionDroitInscriptionSpec != null)
                     {
@@ -360,15 +360,14 @@ namespace ZENVIRA.wsEnregistrerInscriptions
             }
 
             // Save to file
-            rqt.SaveToFile($"C:\\local\\ETNIC_WS\\Trsout\\RequeteEnregistrerInscription.xml");
+            rqt.SaveToFile("C:\\local\\ETNIC_WS\\Trsout\\RequeteEnregistrerInscription.xml");
 
             try
             {
                 // The binding signs the request with the client certificate. The service may
                 // return an unsigned reply, because EnableUnsecuredResponse is set. token is
                 // passed by ref and always starts null here.
-                EnregistrerInscriptionReponseType rpt = ClientZENVIRAEnregistrerInscriptions.enregistrerInscription(ref token, rqt);
-                inscription.ReponseEnregistrerInscriptions = rpt;
+                inscription.ReponseEnregistrerInscriptions = ClientZENVIRAEnregistrerInscriptions.enregistrerInscription(ref token, rqt);
                 inscription.DateResponse = DateTime.Now;
 
             }
@@ -448,7 +447,7 @@ namespace ZENVIRA.wsEnregistrerInscriptions
             {
                 rqt.inscriptionInputData.inscription.specificite.droitInscription.exempte = new ExempteDroitInscriptionType();
                 rqt.inscriptionInputData.inscription.specificite.droitInscription.exempte.indicateurExempteDroitInscription = (IndicateurType)inscription.indicateurExempteDroitInscription;
-                if ((IndicateurType)inscription.indicateurExempteDroitInscription == IndicateurType.O)
+                if (inscription.indicateurExempteDroitInscription == IndicateurType.O)
                 {
                     if (inscription.motifExemptionDroitInscription != null)
                     {
@@ -465,7 +464,7 @@ namespace ZENVIRA.wsEnregistrerInscriptions
             {
                 rqt.inscriptionInputData.inscription.specificite.droitInscriptionSpecifique.exempte = new ExempteDroitInscriptionSpecType();
                 rqt.inscriptionInputData.inscription.specificite.droitInscriptionSpecifique.exempte.indicateurExempteDroitInscriptionSpec = (IndicateurType)inscription.indicateurExempteDroitInscriptionSpec;
-                if ((IndicateurType)inscription.indicateurExempteDroitInscriptionSpec == IndicateurType.O)
+                if (inscription.indicateurExempteDroitInscriptionSpec == IndicateurType.O)
                 {
                     if (inscription.motifExemptionDroitInscriptionSpec != null)
                     {
@@ -593,12 +592,11 @@ namespace ZENVIRA.wsEnregistrerInscriptions
             }
 
             // Save to file
-            rqt.SaveToFile($"C:\\local\\ETNIC_WS\\Trsout\\RequeteModifierInscription.xml");
+            rqt.SaveToFile("C:\\local\\ETNIC_WS\\Trsout\\RequeteModifierInscription.xml");
 
             try
             {
-                ModifierInscriptionReponseType rpt = ClientZENVIRAEnregistrerInscriptions.modifierInscription(ref token, rqt);
-                inscription.ReponseModifierInscriptions = rpt;
+                inscription.ReponseModifierInscriptions = ClientZENVIRAEnregistrerInscriptions.modifierInscription(ref token, rqt);
                 inscription.DateResponse = DateTime.Now;
             }
             catch (Exception ere)
@@ -700,7 +698,7 @@ namespace ZENVIRA.wsEnregistrerInscriptions
         {
             if (xmlElement != null)
             {
-                string valueString = xmlElement != null ? xmlElement.InnerText : null;
+                string valueString = xmlElement.InnerText;
                 // The first test is a plain if, not part of the else-if chain below. It is safe
                 // only because this branch always returns.
                 if (typeof(T) == typeof(bool?))
@@ -725,7 +723,7 @@ namespace ZENVIRA.wsEnregistrerInscriptions
                     DateTime? value = null;
                     // DateTime.TryParse uses the current culture. For example, "03/04/2020" gives
                     // 3 April on a fr-BE machine but March 4 on en-US.
-                    if (DateTime.TryParse(valueString, out DateTime intValue)) { value = intValue; }
+                    if (DateTime.TryParse(valueString, out DateTime dateValue)) { value = dateValue; }
                     return value;
                 }
                 else if (typeof(T) == typeof(CodeStatutType?))
@@ -765,79 +763,79 @@ namespace ZENVIRA.wsEnregistrerInscriptions
                     // strings, even ones outside the defined members. "99" therefore parses to an
                     // undefined enum value rather than null, and is sent as is. The same holds for
                     // every Enum.TryParse branch below.
-                    if (Enum.TryParse<MotifExemptionType>(valueString, out MotifExemptionType intValue)) { value = intValue; }
+                    if (Enum.TryParse<MotifExemptionType>(valueString, out MotifExemptionType enumValue)) { value = enumValue; }
                     return value;
                 }
                 else if (typeof(T) == typeof(MotifExemptionSpecType?))
                 {
                     MotifExemptionSpecType? value = null;
-                    if (Enum.TryParse<MotifExemptionSpecType>(valueString, out MotifExemptionSpecType intValue)) { value = intValue; }
+                    if (Enum.TryParse<MotifExemptionSpecType>(valueString, out MotifExemptionSpecType enumValue)) { value = enumValue; }
                     return value;
                 }
                 else if (typeof(T) == typeof(DureeInoccupationType?))
                 {
                     DureeInoccupationType? value = null;
-                    if (Enum.TryParse<DureeInoccupationType>(valueString, out DureeInoccupationType intValue)) { value = intValue; }
+                    if (Enum.TryParse<DureeInoccupationType>(valueString, out DureeInoccupationType enumValue)) { value = enumValue; }
                     return value;
                 }
                 else if (typeof(T) == typeof(SituationMenageType?))
                 {
                     SituationMenageType? value = null;
-                    if (Enum.TryParse<SituationMenageType>(valueString, out SituationMenageType intValue)) { value = intValue; }
+                    if (Enum.TryParse<SituationMenageType>(valueString, out SituationMenageType enumValue)) { value = enumValue; }
                     return value;
                 }
                 else if (typeof(T) == typeof(CodeAdmissionType?))
                 {
                     CodeAdmissionType? value = null;
-                    if (Enum.TryParse<CodeAdmissionType>(valueString, out CodeAdmissionType intValue)) { value = intValue; }
+                    if (Enum.TryParse<CodeAdmissionType>(valueString, out CodeAdmissionType enumValue)) { value = enumValue; }
                     return value;
                 }
                 else if (typeof(T) == typeof(TypeEnseignementType?))
                 {
                     TypeEnseignementType? value = null;
-                    if (Enum.TryParse<TypeEnseignementType>(valueString, out TypeEnseignementType intValue)) { value = intValue; }
+                    if (Enum.TryParse<TypeEnseignementType>(valueString, out TypeEnseignementType enumValue)) { value = enumValue; }
                     return value;
                 }
                 else if (typeof(T) == typeof(TitreDelivreType?))
                 {
                     TitreDelivreType? value = null;
-                    if (Enum.TryParse<TitreDelivreType>(valueString, out TitreDelivreType intValue)) { value = intValue; }
+                    if (Enum.TryParse<TitreDelivreType>(valueString, out TitreDelivreType enumValue)) { value = enumValue; }
                     return value;
                 }
                 else if (typeof(T) == typeof(EquivalenceType?))
                 {
                     EquivalenceType? value = null;
-                    if (Enum.TryParse<EquivalenceType>(valueString, out EquivalenceType intValue)) { value = intValue; }
+                    if (Enum.TryParse<EquivalenceType>(valueString, out EquivalenceType enumValue)) { value = enumValue; }
                     return value;
                 }
                 else if (typeof(T) == typeof(ValorisationAcquisType?))
                 {
                     ValorisationAcquisType? value = null;
-                    if (Enum.TryParse<ValorisationAcquisType>(valueString, out ValorisationAcquisType intValue)) { value = intValue; }
+                    if (Enum.TryParse<ValorisationAcquisType>(valueString, out ValorisationAcquisType enumValue)) { value = enumValue; }
                     return value;
                 }
                 else if (typeof(T) == typeof(CodeSanctionType?))
                 {
                     CodeSanctionType? value = null;
-                    if (Enum.TryParse<CodeSanctionType>(valueString, out CodeSanctionType intValue)) { value = intValue; }
+                    if (Enum.TryParse<CodeSanctionType>(valueString, out CodeSanctionType enumValue)) { value = enumValue; }
                     return value;
                 }
                 else if (typeof(T) == typeof(ValorisationAcquisSanctionType?))
                 {
                     ValorisationAcquisSanctionType? value = null;
-                    if (Enum.TryParse<ValorisationAcquisSanctionType>(valueString, out ValorisationAcquisSanctionType intValue)) { value = intValue; }
+                    if (Enum.TryParse<ValorisationAcquisSanctionType>(valueString, out ValorisationAcquisSanctionType enumValue)) { value = enumValue; }
                     return value;
                 }
                 else if (typeof(T) == typeof(MotifAbandonType?))
                 {
                     MotifAbandonType? value = null;
-                    if (Enum.TryParse<MotifAbandonType>(valueString, out MotifAbandonType intValue)) { value = intValue; }
+                    if (Enum.TryParse<MotifAbandonType>(valueString, out MotifAbandonType enumValue)) { value = enumValue; }
                     return value;
                 }
                 else if (typeof(T) == typeof(StatutFinFormationType?))
                 {
                     StatutFinFormationType? value = null;
-                    if (Enum.TryParse<StatutFinFormationType>(valueString, out StatutFinFormationType intValue)) { value = intValue; }
+                    if (Enum.TryParse<StatutFinFormationType>(valueString, out StatutFinFormationType enumValue)) { value = enumValue; }
                     return value;
                 }
             }
