@@ -17,11 +17,11 @@ namespace ZENVIRA.wsRechercherEtudiants
       {
       }
       
-      public ZENVIRAClient(string sERVICE_TARGET_ADDRESS, ZENVIRACertificat zenviraCertificat)
+      public ZENVIRAClient(string serviceTargetAddress, ZENVIRACertificat zenviraCertificat)
       {
          // The constructor opens a live channel. The parameterless constructor leaves
          // ClientZENVIRARechercherEtudiants null, so it must be set before any call.
-         this.ClientZENVIRARechercherEtudiants = GetWSClientZENVIRARechercheEtudiantsWithCertificate(zenviraCertificat.CLIENT_CERTIFICATE_NAME, zenviraCertificat.SERVER_CERTIFICATE_COMPLETE_NAME, sERVICE_TARGET_ADDRESS);
+         this.ClientZENVIRARechercherEtudiants = GetWSClientZENVIRARechercheEtudiantsWithCertificate(zenviraCertificat.CLIENT_CERTIFICATE_NAME, zenviraCertificat.SERVER_CERTIFICATE_COMPLETE_NAME, serviceTargetAddress);
       }
 
       public ZENVIRARechercheEtudiantsV1PortTypeClient ClientZENVIRARechercherEtudiants { get; set; }
@@ -52,21 +52,21 @@ namespace ZENVIRA.wsRechercherEtudiants
          var channel = new ZENVIRARechercheEtudiantsV1PortTypeClient(cb, endpoint);
 
          // choix du certificat du "client"
-         System.Security.Cryptography.X509Certificates.StoreLocation location = System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser;
-         System.Security.Cryptography.X509Certificates.StoreName storeName = System.Security.Cryptography.X509Certificates.StoreName.My;
-         System.Security.Cryptography.X509Certificates.X509FindType findType = System.Security.Cryptography.X509Certificates.X509FindType.FindBySubjectName;
-         object name = subjectClient;
          // The client certificate is looked up by subject name in the CurrentUser My store. If
          // no certificate matches the subject, the lookup throws here, before the channel opens.
-         channel.ClientCredentials.ClientCertificate.SetCertificate(location, storeName, findType, name);
+         channel.ClientCredentials.ClientCertificate.SetCertificate(
+            System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser,
+            System.Security.Cryptography.X509Certificates.StoreName.My,
+            System.Security.Cryptography.X509Certificates.X509FindType.FindBySubjectName,
+            subjectClient);
 
          // choix du certificat du "serveur"
-         System.Security.Cryptography.X509Certificates.StoreLocation location2 = System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser;
-         System.Security.Cryptography.X509Certificates.StoreName storeName2 = System.Security.Cryptography.X509Certificates.StoreName.Root;
-         System.Security.Cryptography.X509Certificates.X509FindType findType2 = System.Security.Cryptography.X509Certificates.X509FindType.FindBySubjectName;
-         object name2 = subjectServer;
          // The service certificate is looked up by subject name in CurrentUser Root.
-         channel.ClientCredentials.ServiceCertificate.SetDefaultCertificate(location2, storeName2, findType2, name2);
+         channel.ClientCredentials.ServiceCertificate.SetDefaultCertificate(
+            System.Security.Cryptography.X509Certificates.StoreLocation.CurrentUser,
+            System.Security.Cryptography.X509Certificates.StoreName.Root,
+            System.Security.Cryptography.X509Certificates.X509FindType.FindBySubjectName,
+            subjectServer);
 
          // ChainTrust means the service certificate must chain to a trusted root, not just match
          // the subject found above.
@@ -92,33 +92,33 @@ namespace ZENVIRA.wsRechercherEtudiants
 
          xDoc.Load(fileName);
 
-         List<Etudiant> logs = new List<Etudiant>();
+         List<Etudiant> etudiants = new List<Etudiant>();
 
          foreach (XmlNode item in xDoc.GetElementsByTagName("Etudiant"))
          {
-            Etudiant log = new Etudiant();
+            Etudiant etudiant = new Etudiant();
 
-            logs.Add(log);
+            etudiants.Add(etudiant);
 
             // Missing elements leave the property at its default. Present but malformed values are
             // turned into defaults by the helpers below.
-            if (item["ID_TLWSSIELEtudiantsNISS"] != null) { log.ID_TLWSSIELEtudiantsNISS = GetInt(item["ID_TLWSSIELEtudiantsNISS"]); }
-            if (item["Id_Etud_GIPS"] != null) { log.Id_Etud_GIPS = item["Id_Etud_GIPS"].InnerText; }
-            if (item["cfnum"] != null) { log.cfNum_Recherche = item["cfnum"].InnerText; }
-            if (item["fromdate"] != null) { log.fromDate_Recherche = GetDate(item["fromdate"]); }
+            if (item["ID_TLWSSIELEtudiantsNISS"] != null) { etudiant.ID_TLWSSIELEtudiantsNISS = GetInt(item["ID_TLWSSIELEtudiantsNISS"]); }
+            if (item["Id_Etud_GIPS"] != null) { etudiant.Id_Etud_GIPS = item["Id_Etud_GIPS"].InnerText; }
+            if (item["cfnum"] != null) { etudiant.cfNum_Recherche = item["cfnum"].InnerText; }
+            if (item["fromdate"] != null) { etudiant.fromDate_Recherche = GetDate(item["fromdate"]); }
 
             // recherche   
-            if (item["NISS_GIPS"] != null) { log.NISS_GIPS = item["NISS_GIPS"].InnerText; }
-            if (item["NISS_GIPS_Specified"] != null) { log.NISS_GIPS_Specified = GetBoolean(item["NISS_GIPS_Specified"]); }
-            if (item["forcernflag"] != null) { log.forceRnFlag_Recherche = GetBoolean(item["forcernflag"]); }
+            if (item["NISS_GIPS"] != null) { etudiant.NISS_GIPS = item["NISS_GIPS"].InnerText; }
+            if (item["NISS_GIPS_Specified"] != null) { etudiant.NISS_GIPS_Specified = GetBoolean(item["NISS_GIPS_Specified"]); }
+            if (item["forcernflag"] != null) { etudiant.forceRnFlag_Recherche = GetBoolean(item["forcernflag"]); }
 
-            if (item["Nom_GIPS"] != null) { log.Nom_GIPS = item["Nom_GIPS"].InnerText; }
-            if (item["Prenom_GIPS"] != null) { log.Prenom_GIPS = item["Prenom_GIPS"].InnerText; }
-            if (item["Prenom_GIPS_Specified"] != null) { log.Prenom_GIPS_Specified = GetBoolean(item["Prenom_GIPS_Specified"]); }
-            if (item["DateNaissance_GIPS"] != null) { log.DateNaissance_GIPS = item["DateNaissance_GIPS"].InnerText; }
-            if (item["DateNaissance_GIPS_Specified"] != null) { log.DateNaissance_GIPS_Specified = GetBoolean(item["DateNaissance_GIPS_Specified"]); }
-            if (item["Sexe_GIPS"] != null) { log.Sexe_GIPS = item["Sexe_GIPS"].InnerText; }
-            if (item["Sexe_GIPS_Specified"] != null) { log.Sexe_GIPS_Specified = GetBoolean(item["Sexe_GIPS_Specified"]); }
+            if (item["Nom_GIPS"] != null) { etudiant.Nom_GIPS = item["Nom_GIPS"].InnerText; }
+            if (item["Prenom_GIPS"] != null) { etudiant.Prenom_GIPS = item["Prenom_GIPS"].InnerText; }
+            if (item["Prenom_GIPS_Specified"] != null) { etudiant.Prenom_GIPS_Specified = GetBoolean(item["Prenom_GIPS_Specified"]); }
+            if (item["DateNaissance_GIPS"] != null) { etudiant.DateNaissance_GIPS = item["DateNaissance_GIPS"].InnerText; }
+            if (item["DateNaissance_GIPS_Specified"] != null) { etudiant.DateNaissance_GIPS_Specified = GetBoolean(item["DateNaissance_GIPS_Specified"]); }
+            if (item["Sexe_GIPS"] != null) { etudiant.Sexe_GIPS = item["Sexe_GIPS"].InnerText; }
+            if (item["Sexe_GIPS_Specified"] != null) { etudiant.Sexe_GIPS_Specified = GetBoolean(item["Sexe_GIPS_Specified"]); }
 
          }
 
@@ -126,7 +126,7 @@ namespace ZENVIRA.wsRechercherEtudiants
          {
             // A save failure is written to the console and rethrown, so the caller stops instead
             // of reading a stale or missing file.
-            logs.SaveToFile(theRepertoire + "\\Trsin\\Etudiants In.xml");
+            etudiants.SaveToFile(theRepertoire + "\\Trsin\\Etudiants In.xml");
          }
          catch (Exception ex)
          {
@@ -380,9 +380,7 @@ namespace ZENVIRA.wsRechercherEtudiants
             string requestId = null;
             // The service fills requestId through the ref parameter, and it is kept with the
             // answer.
-            var response = ClientZENVIRARechercherEtudiants.rechercherEtudiants(ref requestId, request);
-
-            etudiant.ReponseRechercherEtudiants = response;
+            etudiant.ReponseRechercherEtudiants = ClientZENVIRARechercherEtudiants.rechercherEtudiants(ref requestId, request);
             etudiant.RequestId = requestId;
             etudiant.DateResponseRechercherEtudiants = System.DateTime.Now;
          }
@@ -444,9 +442,7 @@ namespace ZENVIRA.wsRechercherEtudiants
 
          try
          {
-            var response = ClientZENVIRARechercherEtudiants.lireEtudiant(ref requestId, request);
-
-            etudiant.ReponseLireEtudiant = response;
+            etudiant.ReponseLireEtudiant = ClientZENVIRARechercherEtudiants.lireEtudiant(ref requestId, request);
          }
          catch (Exception ex)
          {
@@ -474,7 +470,7 @@ namespace ZENVIRA.wsRechercherEtudiants
          try
          {
             string requestId = null;
-            var resultatRechercheEtudiants = ClientZENVIRARechercherEtudiants.rechercherEtudiants(ref requestId, request);
+            ClientZENVIRARechercherEtudiants.rechercherEtudiants(ref requestId, request);
          }
          catch (Exception)
          {
