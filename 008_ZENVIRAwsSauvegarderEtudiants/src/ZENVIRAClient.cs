@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Text;
 using System.Xml.Serialization;
 using System.Xml;
-using ZENVIRA.wsSauvegarderEtudiants;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Security;
-using System.Text;
-using System.Xml;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using Lorrelin.wsDocA2022;
@@ -24,10 +21,10 @@ namespace ZENVIRA.wsSauvegarderEtudiants
 		{
 		}
 
-		public ZENVIRAClient(string sERVICE_TARGET_ADDRESS, ZENVIRACertificat zenviraCertificat)
+		public ZENVIRAClient(string serviceTargetAddress, ZENVIRACertificat zenviraCertificat)
 		{
 			ClientZENVIRAEnregistrerEtudiants = 
-				GetWSClientZENVIRAEnregistrerEtudiantsWithCertificate(zenviraCertificat.CLIENT_CERTIFICATE_NAME, zenviraCertificat.SERVER_CERTIFICATE_COMPLETE_NAME, sERVICE_TARGET_ADDRESS);
+				GetWSClientZENVIRAEnregistrerEtudiantsWithCertificate(zenviraCertificat.CLIENT_CERTIFICATE_NAME, zenviraCertificat.SERVER_CERTIFICATE_COMPLETE_NAME, serviceTargetAddress);
 		}
 
 		public ZENVIRAEnregistrerEtudiantV1PortTypeClient ClientZENVIRAEnregistrerEtudiants { get; set; }
@@ -174,15 +171,15 @@ namespace ZENVIRA.wsSauvegarderEtudiants
 		{
 			etudiants = etudiants.LoadFromFile(theRepertoire + @"\Trsin\Etudiants In.xml");
 
-			foreach (var etudiant1 in etudiants)
+			foreach (var item in etudiants)
 			{
-				switch (etudiant1.Action)
+				switch (item.Action)
 				{
 					case "NISS":
-						EnregistrerEtudiantNISS(etudiant1);
+						EnregistrerEtudiantNISS(item);
 						break;
 					case "DETAILS":
-						EnregistrerEtudiantDETAILS(etudiant1);
+						EnregistrerEtudiantDETAILS(item);
 						break;
 				}
 			}
@@ -212,8 +209,7 @@ namespace ZENVIRA.wsSauvegarderEtudiants
 
 			try
 			{
-				EnregistrerEtudiantReponseType reponse = ClientZENVIRAEnregistrerEtudiants.enregistrerEtudiant(ref requestID, request);
-				etudiant.ReponseEnregistrerEtudiant = reponse;
+				etudiant.ReponseEnregistrerEtudiant = ClientZENVIRAEnregistrerEtudiants.enregistrerEtudiant(ref requestID, request);
 			}
 			catch (Exception ex)
 			{
@@ -270,8 +266,7 @@ namespace ZENVIRA.wsSauvegarderEtudiants
 			
 			try
 			{
-				EnregistrerEtudiantReponseType reponse = ClientZENVIRAEnregistrerEtudiants.enregistrerEtudiant(ref requestID, request);
-				etudiant.ReponseEnregistrerEtudiant = reponse;
+				etudiant.ReponseEnregistrerEtudiant = ClientZENVIRAEnregistrerEtudiants.enregistrerEtudiant(ref requestID, request);
 			}
 			catch (Exception ex)
 			{
